@@ -1,0 +1,56 @@
+using System;
+
+namespace DBOMSqlSharp
+{
+    /// <summary>
+    /// Renders count; with no expression it becomes count(*).
+    /// </summary>
+    public class SqlCount : BaseSqlAggregateFunction
+    {
+        public SqlCount()
+        {            
+        }
+
+        public SqlCount(SqlExpression expression)
+            : base(expression)
+        {
+        }
+
+        public SqlCount(SqlAggregatePrefixType aggregatePrefix, SqlExpression expression)
+            : base(aggregatePrefix, expression)
+        {
+        }
+
+        protected override string FunctionName
+        {
+            get
+            {
+                return "count";
+            }
+        }
+
+        /// <summary>
+        /// The star form is built here because the base class would render empty brackets.
+        /// </summary>
+        public override string SqlString
+        {
+            get
+            {
+                string result = "";
+
+                // Only the parameterless constructor leaves Expressions empty.
+                if (Expressions.Count == 0)
+                {
+                    OnSqlStringIn(this, EventArgs.Empty);
+                    result = FunctionName +
+                        "*".InRoundBrackets();
+                    OnSqlStringOut(this, EventArgs.Empty);
+                }
+                else
+                    result = base.SqlString;
+
+                return result;
+            }
+        }
+    }
+}
