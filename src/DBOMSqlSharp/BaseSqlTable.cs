@@ -15,6 +15,15 @@ namespace DBOMSqlSharp
 		string _schema_name;
 
 		protected string instanceName;
+
+		// Empty values that the table classes give their columns.
+		protected static readonly int? NullInt32 = null;
+		protected static readonly short? NullInt16 = null;
+		protected static readonly byte? NullByte = null;
+		protected static readonly decimal? NullDecimal = null;
+		protected static readonly DateTime? NullDateTime = null;
+		protected static readonly string NullString = null;
+		protected static readonly TimeSpan? NullTimeSpan = null;
 		string aliasName = null;
 
 		public BaseSqlTable()

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Windows.Forms;
+using DBOMSqlSharp;
 
 namespace DBOMSqlSharp
 {

@@ -1,4 +1,3 @@
-using DBOMSqlSharp.constant_functions;
 using System;
 using System.Linq;
 using System.Text;

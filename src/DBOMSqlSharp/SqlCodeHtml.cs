@@ -358,7 +358,7 @@ namespace DBOMSqlSharp
         {
             return HtmlCode.span("Courier New", "10pt", "Black", HtmlCode.nbsp(prefixSpaceCount) + innerHtml + HtmlCode.nbsp(suffixSpaceCount));
         }
-        public static string Gray(string innerHtml)
+        public static string Gray(this string innerHtml)
         {
             return HtmlCode.span("Courier New", "10pt", "Gray", innerHtml);
         }
@@ -370,7 +370,7 @@ namespace DBOMSqlSharp
         {
             return HtmlCode.span("Courier New", "10pt", "Gray", HtmlCode.nbsp(prefixSpaceCount) + innerHtml + HtmlCode.nbsp(suffixSpaceCount));
         }
-        public static string Fuchsia(string innerHtml)
+        public static string Fuchsia(this string innerHtml)
         {
             return HtmlCode.span("Courier New", "10pt", "Fuchsia", innerHtml);
         }

@@ -15,7 +15,7 @@ namespace DBOMSqlSharp
         {
         }
 
-        public SqlColumn(BaseSqlTable parent, DataType value, string name, int maxLength, int precision, string collationName, bool isPrimaryKey, bool isNullable, bool isIdentity, bool isComputed)
+        public SqlColumn(BaseSqlTable parent, DataType value, string name, int maxLength, int precision, string collationName = "", bool isPrimaryKey = false, bool isNullable = false, bool isIdentity = false, bool isComputed = false)
             :
             base(parent, name, maxLength, precision, collationName, isPrimaryKey, isNullable, isIdentity, isComputed)
         {
@@ -42,7 +42,7 @@ namespace DBOMSqlSharp
     /// </summary>
     public class SqlForeignKeyColumn<ReferenceClass> : SqlColumn<int?> where ReferenceClass : SqlTable, new()
     {
-        public SqlForeignKeyColumn(BaseSqlTable parent, int? referenceId, string name, int maxLength, int precision, string collationName, bool isNullable)
+        public SqlForeignKeyColumn(BaseSqlTable parent, int? referenceId, string name, int maxLength, int precision, string collationName = "", bool isNullable = false)
             :
             base(parent, referenceId, name, maxLength, precision, collationName, false, isNullable, false, false)
         {

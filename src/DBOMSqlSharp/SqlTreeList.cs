@@ -2,10 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 
-using DBOMSqlSharp_AdventureWorks2008R2.SqlCommands.Objects;
-using DBOMSqlSharp_AdventureWorks2008R2.Tables;
-using DBOMSqlSharp_AdventureWorks2008R2.SqlCommands.Objects.Conditionals;
-using DBOMSqlSharp_AdventureWorks2008R2.Utilities;
 
 namespace DBOMSqlSharp
 {

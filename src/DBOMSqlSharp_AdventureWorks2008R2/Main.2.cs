@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using System.Data.SqlClient;
 using MIRAVEL;
+using AdventureWorks2008R2 = MIRAVEL.AdventureWorks2008R2;
 using DBOMSqlSharp;
 
 namespace DBOMSqlSharp_AdventureWorks2008R2

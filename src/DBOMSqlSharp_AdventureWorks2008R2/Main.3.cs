@@ -71,12 +71,12 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
         /// </summary>
         /// <param name="sqlObject">The SQL object that's to be used for execution and printing to UI</param>
         /// <param name="sql">The SQL command; not printed</param>
-        private void WriteValues(BaseSqlObject sqlObject, string sql)
+        private void WriteValues(BaseSqlObject sqlObject, string sql = null)
         {
             string str = (this.rtbSqlString.Text == "") ? "" : "\n\n";
             RichTextBox box = this.rtbSqlString;
             box.Text = box.Text + str + sqlObject.SqlString;
-            this.wbbSqlStringHtml.DocumentText = wbbSqlStringHtml.DocumentText + str;
+            this.wbbSqlStringHtml.DocumentText = wbbSqlStringHtml.DocumentText + str + sqlObject.HtmlString;
 
 
             if (this.trvMain.SelectedNode != null)

@@ -12,5 +12,15 @@ namespace DBOMSqlSharp_AdventureWorks2008R2.Properties {
                 return defaultInstance;
             }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+        [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=localhost;Initial Catalog=AdventureWorks2008R2;Integrated Security=True")]
+        public string AdventureWorks2008R2ConnectionString {
+            get {
+                return ((string)(this["AdventureWorks2008R2ConnectionString"]));
+            }
+        }
     }
 }
