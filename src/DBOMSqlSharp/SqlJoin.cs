@@ -118,7 +118,8 @@ namespace DBOMSqlSharp
                 // is defined elsewhere in the statement.
                 SqlTreeNode fromNode = (this.From is SqlCte) ? new SqlTreeNode(node, (SqlCte)this.From) : this.From.SqlNode;
                 node.AddChild(fromNode);
-                node.AddChild(On.SqlNode);
+                // A cross join has no ON.
+                if (On != null) node.AddChild(On.SqlNode);
                 return node;
             }
         }
@@ -135,7 +136,7 @@ namespace DBOMSqlSharp
                 // With no alias, nothing is appended, so no trailing space appears before the ON
                 // text.
                 String aliasText = (this.From.AliasName == null) ? "" : " " + this.From.AliasName;
-                String result = JoinOperator + " " + fromText + aliasText + " " + On.SqlString;
+                String result = JoinOperator + " " + fromText + aliasText + (On == null ? "" : " " + On.SqlString);
                 this.OnSqlStringOut(this, new System.EventArgs());
                 return result;
             }

@@ -100,6 +100,8 @@ namespace DBOMSqlSharp
 				get
 				{
 					string s = SqlObject.SqlString;
+					// A subquery given an alias with | names its column: "(select ...) as alias".
+					if (SqlObject is SqlSelect query && query.AliasName != null) s += " as " + SqlCode.Alias(query.AliasName);
 					return s;
 				}
 			}

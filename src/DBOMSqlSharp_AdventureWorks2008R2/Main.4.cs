@@ -1,5 +1,6 @@
 namespace DBOMSqlSharp_AdventureWorks2008R2
 {
+    using System;
     using System.Windows.Forms;
     using DBOMSqlSharp;
     using AdventureWorks2008R2 = MIRAVEL.AdventureWorks2008R2;
@@ -16,8 +17,529 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
             #region Select1
             if (eventArgs.Node.Name == "trnSelect1_Msdn")
             {
+                // All columns of a table.
                 var p = new AdventureWorks2008R2.Production.Product();
                 WriteValues(Sql.Select(p.All, p));
+            }
+            #endregion
+            #region Select2
+            if (eventArgs.Node.Name == "trnSelect2_Msdn")
+            {
+                // A column list, sorted by one of its columns.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.ProductNumber, p.ListPrice), p, Sql.OrderBy(p.Name, OrderByType.Asc)));
+            }
+            #endregion
+            #region Select3
+            if (eventArgs.Node.Name == "trnSelect3_Msdn")
+            {
+                // | gives a column an alias.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name | "ProductName", p.ListPrice | "Price"), p));
+            }
+            #endregion
+            #region Select4
+            if (eventArgs.Node.Name == "trnSelect4_Msdn")
+            {
+                // A calculated column: the price with a discount.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.ListPrice, p.ListPrice * 0.9 | "DiscountPrice"), p, p.ListPrice > 0));
+            }
+            #endregion
+            #region Select5
+            if (eventArgs.Node.Name == "trnSelect5_Msdn")
+            {
+                // DISTINCT removes repeated job titles.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                WriteValues(Sql.Select(e.JobTitle, e, Sql.OrderBy(e.JobTitle, OrderByType.Asc)).SetDistinct(true));
+            }
+            #endregion
+            #region Select6
+            if (eventArgs.Node.Name == "trnSelect6_Msdn")
+            {
+                // TOP with ORDER BY: the ten most expensive products.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.ListPrice), p, Sql.OrderBy(p.ListPrice, OrderByType.Desc)).SetTop(10));
+            }
+            #endregion
+            #region Select7
+            if (eventArgs.Node.Name == "trnSelect7_Msdn")
+            {
+                // A comparison in WHERE.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.ProductID, p.Name, p.ListPrice), p, p.ListPrice >= 1000));
+            }
+            #endregion
+            #region Select8
+            if (eventArgs.Node.Name == "trnSelect8_Msdn")
+            {
+                // Conditions joined with AND and OR.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.Color, p.ListPrice), p, (p.Color == "Red" | p.Color == "Black") & p.ListPrice < 500));
+            }
+            #endregion
+            #region Select9
+            if (eventArgs.Node.Name == "trnSelect9_Msdn")
+            {
+                // % builds LIKE.
+                var p = new AdventureWorks2008R2.Person.Person();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.FirstName, p.LastName), p, p.LastName % "Sm%"));
+            }
+            #endregion
+            #region Select10
+            if (eventArgs.Node.Name == "trnSelect10_Msdn")
+            {
+                // ! negates a condition: NOT LIKE.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.ProductNumber, p.Name), p, !(p.Name % "%Frame%") & p.ProductNumber % "FR%"));
+            }
+            #endregion
+            #region Select11
+            if (eventArgs.Node.Name == "trnSelect11_Msdn")
+            {
+                // IN with a list of values.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.Color), p, Sql.In(p.Color, "Red", "Blue", "Silver")));
+            }
+            #endregion
+            #region Select12
+            if (eventArgs.Node.Name == "trnSelect12_Msdn")
+            {
+                // NOT IN.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.Size), p, Sql.NotIn(p.Size, "S", "M", "L")));
+            }
+            #endregion
+            #region Select13
+            if (eventArgs.Node.Name == "trnSelect13_Msdn")
+            {
+                // BETWEEN.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.ListPrice), p, Sql.Between(p.ListPrice, 100, 500)));
+            }
+            #endregion
+            #region Select14
+            if (eventArgs.Node.Name == "trnSelect14_Msdn")
+            {
+                // NOT BETWEEN with dates.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                WriteValues(Sql.Select(Sql.SelectColumn(h.SalesOrderID, h.OrderDate), h, Sql.NotBetween(h.OrderDate, new DateTime(2006, 1, 1), new DateTime(2007, 12, 31))));
+            }
+            #endregion
+            #region Select15
+            if (eventArgs.Node.Name == "trnSelect15_Msdn")
+            {
+                // == null builds IS NULL.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.Weight), p, p.Color == (string)null));
+            }
+            #endregion
+            #region Select16
+            if (eventArgs.Node.Name == "trnSelect16_Msdn")
+            {
+                // != null builds IS NOT NULL.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.SellEndDate), p, p.SellEndDate != (string)null));
+            }
+            #endregion
+            #region Select17
+            if (eventArgs.Node.Name == "trnSelect17_Msdn")
+            {
+                // EXISTS with a correlated subquery: products that have been sold.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                WriteValues(Sql.Select(p.Name, p, Sql.Exists(Sql.Select(d.All, d, d.ProductID == p.ProductID))));
+            }
+            #endregion
+            #region Select18
+            if (eventArgs.Node.Name == "trnSelect18_Msdn")
+            {
+                // NOT EXISTS: products that were never sold.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                WriteValues(Sql.Select(p.Name, p, Sql.NotExists(Sql.Select(d.All, d, d.ProductID == p.ProductID))));
+            }
+            #endregion
+            #region Select19
+            if (eventArgs.Node.Name == "trnSelect19_Msdn")
+            {
+                // > ANY: products dearer than some product of subcategory 1.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var p2 = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.ListPrice), p, Sql.Any(p.ListPrice > Sql.Select(p2.ListPrice, p2, p2.ProductSubcategoryID == 1))));
+            }
+            #endregion
+            #region Select20
+            if (eventArgs.Node.Name == "trnSelect20_Msdn")
+            {
+                // >= ALL: the products of the highest price.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var p2 = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.ListPrice), p, Sql.All(p.ListPrice >= Sql.Select(p2.ListPrice, p2))));
+            }
+            #endregion
+            #region Select21
+            if (eventArgs.Node.Name == "trnSelect21_Msdn")
+            {
+                // SOME, the same test as ANY: orders with a line of more than 40 items.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                WriteValues(Sql.Select(Sql.SelectColumn(h.SalesOrderID, h.OrderDate), h, Sql.Some(h.SalesOrderID == Sql.Select(d.SalesOrderID, d, d.OrderQty > 40))));
+            }
+            #endregion
+            #region Select22
+            if (eventArgs.Node.Name == "trnSelect22_Msdn")
+            {
+                // INNER JOIN: each product with its subcategory.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var s = new AdventureWorks2008R2.Production.ProductSubcategory();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, s.Name | "Subcategory"), Sql.From(p, Sql.InnerJoin(s, p.ProductSubcategoryID == s.ProductSubcategoryID))));
+            }
+            #endregion
+            #region Select23
+            if (eventArgs.Node.Name == "trnSelect23_Msdn")
+            {
+                // LEFT JOIN keeps the products that were never ordered.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, d.SalesOrderID), Sql.From(p, Sql.LeftJoin(d, p.ProductID == d.ProductID)), Sql.OrderBy(p.Name, OrderByType.Asc)));
+            }
+            #endregion
+            #region Select24
+            if (eventArgs.Node.Name == "trnSelect24_Msdn")
+            {
+                // RIGHT JOIN keeps every territory, with or without a sales person.
+                var t = new AdventureWorks2008R2.Sales.SalesTerritory();
+                var s = new AdventureWorks2008R2.Sales.SalesPerson();
+                WriteValues(Sql.Select(Sql.SelectColumn(t.Name | "Territory", s.BusinessEntityID), Sql.From(s, Sql.RightJoin(t, t.TerritoryID == s.TerritoryID))));
+            }
+            #endregion
+            #region Select25
+            if (eventArgs.Node.Name == "trnSelect25_Msdn")
+            {
+                // CROSS JOIN: every employee with every department.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                var d = new AdventureWorks2008R2.HumanResources.Department();
+                WriteValues(Sql.Select(Sql.SelectColumn(e.BusinessEntityID, d.Name | "Department"), Sql.From(e, Sql.CrossJoin(d, null)), Sql.OrderBy(e.BusinessEntityID, OrderByType.Asc)));
+            }
+            #endregion
+            #region Select26
+            if (eventArgs.Node.Name == "trnSelect26_Msdn")
+            {
+                // Three tables joined: employees with their names and departments.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                var p = new AdventureWorks2008R2.Person.Person();
+                var h = new AdventureWorks2008R2.HumanResources.EmployeeDepartmentHistory();
+                var d = new AdventureWorks2008R2.HumanResources.Department();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.FirstName, p.LastName, d.Name | "Department"),
+                    Sql.From(e, Sql.InnerJoin(p, e.BusinessEntityID == p.BusinessEntityID),
+                        Sql.InnerJoin(h, e.BusinessEntityID == h.BusinessEntityID),
+                        Sql.InnerJoin(d, h.DepartmentID == d.DepartmentID)),
+                    h.EndDate == (string)null));
+            }
+            #endregion
+            #region Select27
+            if (eventArgs.Node.Name == "trnSelect27_Msdn")
+            {
+                // A subquery in the column list: the number of lines of each order.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                var lines = Sql.Select(Sql.Count(), d, d.SalesOrderID == h.SalesOrderID);
+                WriteValues(Sql.Select(Sql.SelectColumn(h.SalesOrderID, lines | "Lines"), h, h.CustomerID == 29825));
+            }
+            #endregion
+            #region Select28
+            if (eventArgs.Node.Name == "trnSelect28_Msdn")
+            {
+                // A derived table in FROM, read through its alias and indexer.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var expensive = Sql.Select(Sql.SelectColumn(p.ProductID, p.Name, p.ListPrice), p, p.ListPrice > 1000) | "Expensive";
+                WriteValues(Sql.Select(Sql.SelectColumn(expensive[p.Name], expensive[p.ListPrice]), expensive, Sql.OrderBy(expensive[p.ListPrice], OrderByType.Desc)));
+            }
+            #endregion
+            #region Select29
+            if (eventArgs.Node.Name == "trnSelect29_Msdn")
+            {
+                // A correlated subquery in WHERE: orders above the customer's average.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                var h2 = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                WriteValues(Sql.Select(Sql.SelectColumn(h.SalesOrderID, h.CustomerID, h.TotalDue), h, h.TotalDue > Sql.Select(Sql.Avg(h2.TotalDue), h2, h2.CustomerID == h.CustomerID)));
+            }
+            #endregion
+            #region Select30
+            if (eventArgs.Node.Name == "trnSelect30_Msdn")
+            {
+                // IN with a subquery: people who are employees.
+                var p = new AdventureWorks2008R2.Person.Person();
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.FirstName, p.LastName), p, Sql.In(p.BusinessEntityID, Sql.Select(e.BusinessEntityID, e, e.JobTitle % "%Manager%"))));
+            }
+            #endregion
+            #region Select31
+            if (eventArgs.Node.Name == "trnSelect31_Msdn")
+            {
+                // Aggregates over the whole table.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(Sql.Count() | "Products", Sql.Min(p.ListPrice) | "MinPrice", Sql.Max(p.ListPrice) | "MaxPrice", Sql.Avg(p.ListPrice) | "AvgPrice", Sql.Count(SqlAggregatePrefixType.Distinct, p.Color) | "Colors"), p));
+            }
+            #endregion
+            #region Select32
+            if (eventArgs.Node.Name == "trnSelect32_Msdn")
+            {
+                // GROUP BY with HAVING: subcategories of more than ten products.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.ProductSubcategoryID, Sql.Count() | "Products"), p, p.ProductSubcategoryID != (string)null, Sql.GroupBy(p.ProductSubcategoryID), Sql.Count() > 10));
+            }
+            #endregion
+            #region Select33
+            if (eventArgs.Node.Name == "trnSelect33_Msdn")
+            {
+                // ORDER BY several columns.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Color, p.Name, p.ListPrice), p, p.Color != (string)null, Sql.OrderBy(p.Color, OrderByType.Asc, p.ListPrice, OrderByType.Desc)));
+            }
+            #endregion
+            #region Select34
+            if (eventArgs.Node.Name == "trnSelect34_Msdn")
+            {
+                // UNION of two selects: product models and gloves.
+                var m = new AdventureWorks2008R2.Production.ProductModel();
+                var g = new AdventureWorks2008R2.dbo.Gloves();
+                WriteValues(Sql.Union(Sql.Select(Sql.SelectColumn(m.ProductModelID, m.Name), m, Sql.NotIn(m.ProductModelID, 3, 4)), Sql.Select(Sql.SelectColumn(g.ProductModelID, g.Name), g)));
+            }
+            #endregion
+            #region Select35
+            if (eventArgs.Node.Name == "trnSelect35_Msdn")
+            {
+                // UNION ALL of three selects keeps the repeated rows.
+                var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+                var two = new AdventureWorks2008R2.dbo.EmployeeTwo();
+                var three = new AdventureWorks2008R2.dbo.EmployeeThree();
+                WriteValues(Sql.UnionAll(Sql.Select(Sql.SelectColumn(one.LastName, one.FirstName, one.JobTitle), one),
+                    Sql.Select(Sql.SelectColumn(two.LastName, two.FirstName, two.JobTitle), two),
+                    Sql.Select(Sql.SelectColumn(three.LastName, three.FirstName, three.JobTitle), three)));
+            }
+            #endregion
+            #region Select36
+            if (eventArgs.Node.Name == "trnSelect36_Msdn")
+            {
+                // String functions and concatenation.
+                var p = new AdventureWorks2008R2.Person.Person();
+                WriteValues(Sql.Select(Sql.SelectColumn(Sql.Upper(p.LastName) + ", " + Sql.Left(p.FirstName, 1) + "." | "Name", Sql.Len(p.LastName) | "Length", Sql.Substring(p.LastName, 1, 3) | "Start"), p, Sql.Len(p.LastName) > 8));
+            }
+            #endregion
+            #region Select37
+            if (eventArgs.Node.Name == "trnSelect37_Msdn")
+            {
+                // Mathematical functions.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, Sql.Round(p.ListPrice, 0) | "Rounded", Sql.Ceiling(p.StandardCost) | "Ceiling", Sql.Floor(p.StandardCost) | "Floor", Sql.Abs(p.ListPrice - p.StandardCost) | "Margin", Sql.Power(p.Weight, 2) | "Squared"), p, p.ListPrice > 0));
+            }
+            #endregion
+            #region Select38
+            if (eventArgs.Node.Name == "trnSelect38_Msdn")
+            {
+                // Date functions.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                WriteValues(Sql.Select(Sql.SelectColumn(h.SalesOrderID, Sql.Year(h.OrderDate) | "Year", Sql.DateName(SqlDatePartType.Month, h.OrderDate) | "Month",
+                    Sql.DateDiff(SqlDatePartType.Day, h.OrderDate, h.ShipDate) | "DaysToShip", Sql.DateAdd(SqlDatePartType.Day, 30, h.DueDate) | "Reminder"), h, Sql.Year(h.OrderDate) == 2008));
+            }
+            #endregion
+            #region Select39
+            if (eventArgs.Node.Name == "trnSelect39_Msdn")
+            {
+                // CAST and CONVERT.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name + ": " + Sql.Cast(p.ListPrice, SqlDataType.VarChar, 12) | "NameAndPrice", Sql.Convert(SqlDataType.Int, p.ListPrice) | "WholePrice"), p, Sql.Cast(p.ListPrice, SqlDataType.Int) % "33%"));
+            }
+            #endregion
+            #region Select40
+            if (eventArgs.Node.Name == "trnSelect40_Msdn")
+            {
+                // Joins, a derived table, grouping and ordering in one statement: the best selling products.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                var sold = Sql.Select(Sql.SelectColumn(d.ProductID, Sql.Sum(d.OrderQty) | "Quantity"), d, Sql.GroupBy(d.ProductID)) | "Sold";
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, sold["Quantity"]), Sql.From(p, Sql.InnerJoin(sold, p.ProductID == sold[d.ProductID])), sold["Quantity"] > 1000, Sql.OrderBy(sold["Quantity"], OrderByType.Desc)).SetTop(5));
+            }
+            #endregion
+            #region GroupBy1
+            if (eventArgs.Node.Name == "trnGroupBy1_Msdn")
+            {
+                // A plain group: the total of each order.
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                WriteValues(Sql.Select(Sql.SelectColumn(d.SalesOrderID, Sql.Sum(d.LineTotal) | "SubTotal"), d, Sql.GroupBy(d.SalesOrderID), Sql.OrderBy(d.SalesOrderID, OrderByType.Asc)));
+            }
+            #endregion
+            #region GroupBy2
+            if (eventArgs.Node.Name == "trnGroupBy2_Msdn")
+            {
+                // Several grouping columns.
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                WriteValues(Sql.Select(Sql.SelectColumn(d.ProductID, d.SpecialOfferID, Sql.Avg(d.UnitPrice) | "AveragePrice", Sql.Sum(d.LineTotal) | "Total"), d, Sql.GroupBy(d.ProductID, d.SpecialOfferID), Sql.OrderBy(d.ProductID, OrderByType.Asc)));
+            }
+            #endregion
+            #region GroupBy3
+            if (eventArgs.Node.Name == "trnGroupBy3_Msdn")
+            {
+                // Grouping by an expression: the sales of each year.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                WriteValues(Sql.Select(Sql.SelectColumn(Sql.DatePart(SqlDatePartType.Year, h.OrderDate) | "Year", Sql.Sum(h.TotalDue) | "Sales"), h, Sql.GroupBy(Sql.DatePart(SqlDatePartType.Year, h.OrderDate)), Sql.OrderBy(Sql.DatePart(SqlDatePartType.Year, h.OrderDate), OrderByType.Asc)));
+            }
+            #endregion
+            #region GroupBy4
+            if (eventArgs.Node.Name == "trnGroupBy4_Msdn")
+            {
+                // WHERE filters the rows before they are grouped.
+                var a = new AdventureWorks2008R2.Person.Address();
+                WriteValues(Sql.Select(Sql.SelectColumn(a.City, Sql.Count() | "Addresses"), a, a.City % "S%", Sql.GroupBy(a.City)));
+            }
+            #endregion
+            #region GroupBy5
+            if (eventArgs.Node.Name == "trnGroupBy5_Msdn")
+            {
+                // HAVING filters the groups: orders larger than 100000.
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                WriteValues(Sql.Select(Sql.SelectColumn(d.SalesOrderID, Sql.Sum(d.LineTotal) | "SubTotal"), d, Sql.GroupBy(d.SalesOrderID), Sql.Sum(d.LineTotal) > 100000.00, Sql.OrderBy(d.SalesOrderID, OrderByType.Asc)));
+            }
+            #endregion
+            #region GroupBy6
+            if (eventArgs.Node.Name == "trnGroupBy6_Msdn")
+            {
+                // WHERE, GROUP BY, HAVING and ORDER BY together.
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                WriteValues(Sql.Select(Sql.SelectColumn(d.ProductID, Sql.Avg(d.OrderQty) | "AverageQuantity", Sql.Sum(d.LineTotal) | "Total"), d, d.UnitPrice < 25.00,
+                    Sql.GroupBy(d.ProductID), Sql.Avg(d.OrderQty) > 5, Sql.OrderBy(Sql.Avg(d.OrderQty), OrderByType.Desc)));
+            }
+            #endregion
+            #region GroupBy7
+            if (eventArgs.Node.Name == "trnGroupBy7_Msdn")
+            {
+                // COUNT of rows and of distinct values in each group.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                WriteValues(Sql.Select(Sql.SelectColumn(h.TerritoryID, Sql.Count() | "Orders", Sql.Count(SqlAggregatePrefixType.Distinct, h.CustomerID) | "Customers"), h, Sql.GroupBy(h.TerritoryID)));
+            }
+            #endregion
+            #region GroupBy8
+            if (eventArgs.Node.Name == "trnGroupBy8_Msdn")
+            {
+                // MIN and MAX in each group.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.ProductSubcategoryID, Sql.Min(p.ListPrice) | "Cheapest", Sql.Max(p.ListPrice) | "Dearest"), p, p.ListPrice > 0, Sql.GroupBy(p.ProductSubcategoryID)));
+            }
+            #endregion
+            #region GroupBy9
+            if (eventArgs.Node.Name == "trnGroupBy9_Msdn")
+            {
+                // STDEV and VAR of the bonuses of each territory.
+                var s = new AdventureWorks2008R2.Sales.SalesPerson();
+                WriteValues(Sql.Select(Sql.SelectColumn(s.TerritoryID, Sql.StDev(s.Bonus) | "StDevBonus", Sql.Var(s.Bonus) | "VarBonus"), s, Sql.GroupBy(s.TerritoryID)));
+            }
+            #endregion
+            #region GroupBy10
+            if (eventArgs.Node.Name == "trnGroupBy10_Msdn")
+            {
+                // STDEVP and VARP, over the whole population of each group.
+                var s = new AdventureWorks2008R2.Sales.SalesPerson();
+                WriteValues(Sql.Select(Sql.SelectColumn(s.TerritoryID, Sql.StDevP(s.SalesYTD) | "StDevPSales", Sql.VarP(s.SalesYTD) | "VarPSales"), s, Sql.GroupBy(s.TerritoryID)));
+            }
+            #endregion
+            #region GroupBy11
+            if (eventArgs.Node.Name == "trnGroupBy11_Msdn")
+            {
+                // CHECKSUM_AGG detects changes in the quantities of each shelf.
+                var i = new AdventureWorks2008R2.Production.ProductInventory();
+                WriteValues(Sql.Select(Sql.SelectColumn(i.Shelf, Sql.CheckSum_Agg(i.Quantity) | "CheckSum"), i, Sql.GroupBy(i.Shelf)));
+            }
+            #endregion
+            #region GroupBy12
+            if (eventArgs.Node.Name == "trnGroupBy12_Msdn")
+            {
+                // COUNT_BIG returns a bigint.
+                var t = new AdventureWorks2008R2.Production.TransactionHistory();
+                WriteValues(Sql.Select(Sql.SelectColumn(t.TransactionType, Sql.Count_Big() | "Transactions", Sql.Sum(t.ActualCost) | "Cost"), t, Sql.GroupBy(t.TransactionType)));
+            }
+            #endregion
+            #region GroupBy13
+            if (eventArgs.Node.Name == "trnGroupBy13_Msdn")
+            {
+                // ROLLUP adds a subtotal for each customer and a grand total.
+                var c = new AdventureWorks2008R2.dbo.CubeExample();
+                WriteValues(Sql.Select(Sql.SelectColumn(c.CustomerName, c.ProductName, Sql.Sum(c.Orders) | "Orders"), c, Sql.GroupBy(Sql.RollUp(c.CustomerName, c.ProductName))));
+            }
+            #endregion
+            #region GroupBy14
+            if (eventArgs.Node.Name == "trnGroupBy14_Msdn")
+            {
+                // CUBE adds the subtotals of every combination.
+                var c = new AdventureWorks2008R2.dbo.CubeExample();
+                WriteValues(Sql.Select(Sql.SelectColumn(c.ProductName, c.CustomerName, Sql.Sum(c.Orders) | "Orders"), c, Sql.GroupBy(Sql.Cube(c.ProductName, c.CustomerName))));
+            }
+            #endregion
+            #region GroupBy15
+            if (eventArgs.Node.Name == "trnGroupBy15_Msdn")
+            {
+                // GROUPING SETS: the totals of each product and of each customer only.
+                var c = new AdventureWorks2008R2.dbo.CubeExample();
+                WriteValues(Sql.Select(Sql.SelectColumn(c.ProductName, c.CustomerName, Sql.Sum(c.Orders) | "Orders"), c, Sql.GroupBy(Sql.GroupingSets(c.ProductName, c.CustomerName))));
+            }
+            #endregion
+            #region GroupBy16
+            if (eventArgs.Node.Name == "trnGroupBy16_Msdn")
+            {
+                // A composite column in ROLLUP: (year, month) is rolled up as one.
+                var g = new AdventureWorks2008R2.dbo.Temp_GroupingNULLS();
+                WriteValues(Sql.Select(Sql.SelectColumn(g.Store, g.SaleYear, g.SaleMonth, Sql.Count() | "Sales"), g, Sql.GroupBy(Sql.RollUp(g.Store, Sql.GroupedColumns(g.SaleYear, g.SaleMonth)))));
+            }
+            #endregion
+            #region GroupBy17
+            if (eventArgs.Node.Name == "trnGroupBy17_Msdn")
+            {
+                // A mixed form: a plain column beside a CUBE.
+                var g = new AdventureWorks2008R2.dbo.Temp_GroupingNULLS();
+                WriteValues(Sql.Select(Sql.SelectColumn(g.Store, g.SaleYear, g.SaleMonth, Sql.Count() | "Sales"), g, Sql.GroupBy(g.Store, Sql.Cube(g.SaleYear, g.SaleMonth))));
+            }
+            #endregion
+            #region GroupBy18
+            if (eventArgs.Node.Name == "trnGroupBy18_Msdn")
+            {
+                // GROUPING() tells the NULL of a subtotal row from a NULL of the data.
+                var g = new AdventureWorks2008R2.dbo.Temp_GroupingNULLS();
+                WriteValues(Sql.Select(Sql.SelectColumn(g.Store, g.SaleYear, Sql.Count() | "Sales", Sql.Grouping(g.Store) | "StoreGrouped", Sql.Grouping(g.SaleYear) | "YearGrouped"), g,
+                    Sql.GroupBy(Sql.RollUp(g.Store, g.SaleYear)), Sql.OrderBy(Sql.Grouping(g.Store), OrderByType.Asc, g.Store, OrderByType.Asc)));
+            }
+            #endregion
+            #region OrderBy1
+            if (eventArgs.Node.Name == "trnOrderBy1_Msdn")
+            {
+                // One column, ascending by default.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.ProductID, p.Name), p, p.Name % "Lock Washer%", Sql.OrderBy(p.ProductID)));
+            }
+            #endregion
+            #region OrderBy2
+            if (eventArgs.Node.Name == "trnOrderBy2_Msdn")
+            {
+                // Several columns, ascending and descending.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.ProductSubcategoryID, p.Name, p.ListPrice), p, p.ProductSubcategoryID != (string)null,
+                    Sql.OrderBy(p.ProductSubcategoryID, OrderByType.Asc, p.ListPrice, OrderByType.Desc, p.Name, OrderByType.Asc)));
+            }
+            #endregion
+            #region OrderBy3
+            if (eventArgs.Node.Name == "trnOrderBy3_Msdn")
+            {
+                // An expression: people by the length of their names.
+                var p = new AdventureWorks2008R2.Person.Person();
+                WriteValues(Sql.Select(Sql.SelectColumn(p.FirstName, p.LastName, Sql.Len(p.FirstName + p.LastName) | "Length"), p, Sql.OrderBy(Sql.Len(p.FirstName + p.LastName), OrderByType.Desc, p.LastName, OrderByType.Asc)));
+            }
+            #endregion
+            #region OrderBy4
+            if (eventArgs.Node.Name == "trnOrderBy4_Msdn")
+            {
+                // With TOP: the five newest employees.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                WriteValues(Sql.Select(Sql.SelectColumn(e.BusinessEntityID, e.JobTitle, e.HireDate), e, Sql.OrderBy(e.HireDate, OrderByType.Desc)).SetTop(5));
             }
             #endregion
         }
