@@ -11,7 +11,7 @@ namespace DBOMSqlSharp
     /// of both the SQL text and the tree. The Set*, AndWhere and OrWhere methods return a changed
     /// clone and leave this instance as it was.
     /// </summary>
-    public class SqlSelect : SqlExpression, ISqlSelect
+    public class SqlSelect : SqlExpression, ISqlSelect, ISqlScope
     {
         /// <summary>
         /// Used only by Clone, so a copy starts with every clause null and is filled in field by

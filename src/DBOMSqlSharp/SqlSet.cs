@@ -11,7 +11,7 @@ namespace DBOMSqlSharp
     /// Base of the set operators; holds the combined queries in order and renders them joined by
     /// Operator, wrapping nested sets in parentheses where needed.
     /// </summary>
-    public class SqlSet : SqlExpression, ISqlSelect
+    public class SqlSet : SqlExpression, ISqlSelect, ISqlScope
     {
         private string aliasName;
 

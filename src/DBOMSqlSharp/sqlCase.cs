@@ -361,14 +361,11 @@ namespace DBOMSqlSharp
         }
 
         /// <summary>
-        /// Adds an expression-form pair in place. It rejects mixing after a search-form when, which
-        /// the type check tests by exact type.
+        /// Adds an expression-form pair in place. It rejects mixing after a search-form when.
         /// </summary>
         public void Add(SqlExpression when, SqlExpression then)
         {
-            // The check uses GetType with exact equality, so subclasses of SqlWhereSearch do not
-            // trigger it.
-            if (Whens.Count > 0 && Whens.Last().Value.GetType() == typeof(SqlWhereSearch))
+            if (Whens.Count > 0 && Whens.Last().Value is SqlWhereSearch)
                 throw new ParameterNotCompatibleException("When parameters must be compatiple with the input expression of the case");
             // Both Adds happen only after the check passes, which keeps the lists the same length.
             Whens.Add((SqlCase.When)when);
@@ -442,14 +439,12 @@ namespace DBOMSqlSharp
         }
 
         /// <summary>
-        /// The search-form counterpart: it rejects adding after a when whose value is exactly
-        /// SqlExpression.
+        /// The search-form counterpart: it rejects adding after a when whose value is an
+        /// expression.
         /// </summary>
         public void Add(SqlWhereSearch when, SqlExpression then)
         {
-            // An exact type match is needed, so a when holding a subclass of SqlExpression does
-            // not block this.
-            if (Whens.Count > 0 && Whens.Last().Value.GetType() == typeof(SqlExpression))
+            if (Whens.Count > 0 && Whens.Last().Value is SqlExpression)
                 throw new ParameterNotCompatibleException("When parameters must be compatiple with the input expression of the case");
             Whens.Add((SqlCase.When)when);
             Thens.Add((SqlCase.Then)then);

@@ -542,6 +542,184 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
                 WriteValues(Sql.Select(Sql.SelectColumn(e.BusinessEntityID, e.JobTitle, e.HireDate), e, Sql.OrderBy(e.HireDate, OrderByType.Desc)).SetTop(5));
             }
             #endregion
+            #region Case1
+            if (eventArgs.Node.Name == "trnCase1_Msdn")
+            {
+                // A simple CASE compares one expression with each WHEN value.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var category = Sql.Case(p.ProductLine).AddWhen("R", "Road", "M", "Mountain", "T", "Touring", "S", "Other sale items").SetElse("Not for sale");
+                WriteValues(Sql.Select(Sql.SelectColumn(p.ProductNumber, category | "Category", p.Name), p, Sql.OrderBy(p.ProductNumber, OrderByType.Asc)));
+            }
+            #endregion
+            #region Case2
+            if (eventArgs.Node.Name == "trnCase2_Msdn")
+            {
+                // A searched CASE tests a condition in each WHEN.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var range = Sql.Case().AddWhen(p.ListPrice == 0, "Mfg item - not for resale", p.ListPrice < 50, "Under $50", p.ListPrice >= 50 & p.ListPrice < 250, "Under $250", p.ListPrice >= 250 & p.ListPrice < 1000, "Under $1000").SetElse("Over $1000");
+                WriteValues(Sql.Select(Sql.SelectColumn(p.ProductNumber, p.Name, range | "PriceRange"), p, Sql.OrderBy(p.ProductNumber, OrderByType.Asc)));
+            }
+            #endregion
+            #region Case3
+            if (eventArgs.Node.Name == "trnCase3_Msdn")
+            {
+                // CASE in ORDER BY: salaried employees by id descending, the others ascending.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                WriteValues(Sql.Select(Sql.SelectColumn(e.BusinessEntityID, e.SalariedFlag), e, e.BusinessEntityID > 0,
+                    Sql.OrderBy(Sql.Case().AddWhen(e.SalariedFlag == 1, e.BusinessEntityID), OrderByType.Desc, Sql.Case().AddWhen(e.SalariedFlag == 0, e.BusinessEntityID), OrderByType.Asc)));
+            }
+            #endregion
+            #region Case4
+            if (eventArgs.Node.Name == "trnCase4_Msdn")
+            {
+                // CASE in an UPDATE's SET: fewer vacation hours would go below 10, so 40 are added.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                var hours = Sql.Case().AddWhen(e.VacationHours - 10.00 < 0, e.VacationHours + 40).SetElse(e.VacationHours + 20.00);
+                WriteValues(Sql.Update(e, Sql.Set(e.VacationHours, hours), e.SalariedFlag == 0));
+            }
+            #endregion
+            #region Case5
+            if (eventArgs.Node.Name == "trnCase5_Msdn")
+            {
+                // CASE in HAVING: job titles whose highest rate is high for their gender.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                var h = new AdventureWorks2008R2.HumanResources.EmployeePayHistory();
+                WriteValues(Sql.Select(Sql.SelectColumn(e.JobTitle, Sql.Max(h.Rate) | "MaximumRate"), Sql.From(e, Sql.InnerJoin(h, e.BusinessEntityID == h.BusinessEntityID)),
+                    Sql.GroupBy(e.JobTitle), Sql.Max(Sql.Case().AddWhen(e.Gender == "M", h.Rate).SetElse(null)) > 40.00 | Sql.Max(Sql.Case().AddWhen(e.Gender == "F", h.Rate).SetElse(null)) > 42.00,
+                    Sql.OrderBy(Sql.Max(h.Rate), OrderByType.Desc)));
+            }
+            #endregion
+            #region Case6
+            if (eventArgs.Node.Name == "trnCase6_Msdn")
+            {
+                // A CASE nested in the THEN of another.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var premium = Sql.Case(p.Color).AddWhen("Red", "Red premium", "Black", "Black premium").SetElse("Premium");
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, p.Color, Sql.Case().AddWhen(p.ListPrice > 1000, premium).SetElse("Standard") | "Line"), p));
+            }
+            #endregion
+            #region Case7
+            if (eventArgs.Node.Name == "trnCase7_Msdn")
+            {
+                // ELSE gives the value of the rows no WHEN matches; without it they get NULL.
+                var p = new AdventureWorks2008R2.Person.Person();
+                var title = Sql.Case(p.Title).AddWhen("Mr.", "Mister", "Ms.", "Miss").SetElse(p.FirstName);
+                WriteValues(Sql.Select(Sql.SelectColumn(title | "Salutation", p.LastName, Sql.Case(p.NameStyle).AddWhen(0, "Western", 1, "Eastern") | "Style"), p));
+            }
+            #endregion
+            #region Cte1
+            if (eventArgs.Node.Name == "trnCte1_Msdn")
+            {
+                // A simple CTE: the orders of each sales person, counted by year.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                var sales = Sql.Cte("Sales_CTE", Sql.Select(Sql.SelectColumn(h.SalesPersonID, h.SalesOrderID, Sql.Year(h.OrderDate)), h, h.SalesPersonID != (string)null), "SalesPersonID", "SalesOrderID", "SalesYear");
+                WriteValues(Sql.Select(Sql.SelectColumn(sales["SalesPersonID"], Sql.Count(sales["SalesOrderID"]) | "TotalSales", sales["SalesYear"]), sales,
+                    Sql.GroupBy(sales["SalesYear"], sales["SalesPersonID"]), Sql.OrderBy(sales["SalesPersonID"], OrderByType.Asc, sales["SalesYear"], OrderByType.Asc)));
+            }
+            #endregion
+            #region Cte2
+            if (eventArgs.Node.Name == "trnCte2_Msdn")
+            {
+                // The CTE's column names name its aggregate: the average number of orders per sales person.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                var sales = Sql.Cte("Sales_CTE", Sql.Select(Sql.SelectColumn(h.SalesPersonID, Sql.Count()), h, h.SalesPersonID != (string)null, Sql.GroupBy(h.SalesPersonID)), "SalesPersonID", "NumberOfOrders");
+                WriteValues(Sql.Select(Sql.Avg(sales["NumberOfOrders"]) | "AverageSalesPerPerson", sales));
+            }
+            #endregion
+            #region Cte3
+            if (eventArgs.Node.Name == "trnCte3_Msdn")
+            {
+                // A CTE joined to a table: each sales person's yearly sales beside the quota.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                var s = new AdventureWorks2008R2.Sales.SalesPerson();
+                var sales = Sql.Cte("Sales_CTE", Sql.Select(Sql.SelectColumn(h.SalesPersonID, Sql.Sum(h.TotalDue), Sql.Year(h.OrderDate)), h, h.SalesPersonID != (string)null, Sql.GroupBy(h.SalesPersonID, Sql.Year(h.OrderDate))), "SalesPersonID", "TotalSales", "SalesYear");
+                WriteValues(Sql.Select(Sql.SelectColumn(sales["SalesPersonID"], sales["SalesYear"], sales["TotalSales"], s.SalesQuota), Sql.From(sales, Sql.InnerJoin(s, sales["SalesPersonID"] == s.BusinessEntityID)), Sql.OrderBy(sales["SalesPersonID"], OrderByType.Asc, sales["SalesYear"], OrderByType.Asc)));
+            }
+            #endregion
+            #region Cte4
+            if (eventArgs.Node.Name == "trnCte4_Msdn")
+            {
+                // A CTE used twice: in FROM and in a subquery, to find the managers above the average.
+                var e = new AdventureWorks2008R2.dbo.MyEmployees();
+                var reports = Sql.Cte("Reports_CTE", Sql.Select(Sql.SelectColumn(e.ManagerID, Sql.Count()), e, e.ManagerID != (string)null, Sql.GroupBy(e.ManagerID)), "ManagerID", "Reports");
+                WriteValues(Sql.Select(Sql.SelectColumn(reports["ManagerID"], reports["Reports"]), reports, reports["Reports"] > Sql.Select(Sql.Avg(reports["Reports"]), reports)));
+            }
+            #endregion
+            #region Cte5
+            if (eventArgs.Node.Name == "trnCte5_Msdn")
+            {
+                // A recursive CTE: the anchor selects the top manager and UNION ALL adds the direct reports of each level.
+                var e = new AdventureWorks2008R2.dbo.MyEmployees();
+                var e2 = new AdventureWorks2008R2.dbo.MyEmployees();
+                var reports = Sql.Cte("DirectReports", "ManagerID", "EmployeeID", "Title", "EmployeeLevel");
+                reports.SetSubQuery(Sql.UnionAll(
+                    Sql.Select(Sql.SelectColumn(e.ManagerID, e.EmployeeID, e.Title, 0), e, e.ManagerID == (string)null),
+                    Sql.Select(Sql.SelectColumn(e2.ManagerID, e2.EmployeeID, e2.Title, reports["EmployeeLevel"] + 1), Sql.From(e2, Sql.InnerJoin(reports, e2.ManagerID == reports["EmployeeID"])))));
+                WriteValues(Sql.Select(Sql.SelectColumn(reports["ManagerID"], reports["EmployeeID"], reports["Title"], reports["EmployeeLevel"]), reports, Sql.OrderBy(reports["ManagerID"])));
+            }
+            #endregion
+            #region Cte6
+            if (eventArgs.Node.Name == "trnCte6_Msdn")
+            {
+                // Recursion with levels: the employees of the first two levels under the top manager.
+                var e = new AdventureWorks2008R2.dbo.MyEmployees();
+                var e2 = new AdventureWorks2008R2.dbo.MyEmployees();
+                var reports = Sql.Cte("DirectReports", "ManagerID", "EmployeeID", "FirstName", "LastName", "EmployeeLevel");
+                reports.SetSubQuery(Sql.UnionAll(
+                    Sql.Select(Sql.SelectColumn(e.ManagerID, e.EmployeeID, e.FirstName, e.LastName, 0), e, e.ManagerID == (string)null),
+                    Sql.Select(Sql.SelectColumn(e2.ManagerID, e2.EmployeeID, e2.FirstName, e2.LastName, reports["EmployeeLevel"] + 1), Sql.From(e2, Sql.InnerJoin(reports, e2.ManagerID == reports["EmployeeID"])), reports["EmployeeLevel"] < 2)));
+                WriteValues(Sql.Select(Sql.SelectColumn(reports["EmployeeLevel"], reports["FirstName"] + " " + reports["LastName"] | "Employee"), reports, Sql.OrderBy(reports["EmployeeLevel"], OrderByType.Asc)));
+            }
+            #endregion
+            #region Cte7
+            if (eventArgs.Node.Name == "trnCte7_Msdn")
+            {
+                // A recursive CTE over dbo.Person: the mother, the father and all the ancestors of Steve.
+                var p = new AdventureWorks2008R2.dbo.Person();
+                var p2 = new AdventureWorks2008R2.dbo.Person();
+                var parent = new AdventureWorks2008R2.dbo.Person();
+                var person = new AdventureWorks2008R2.dbo.Person();
+                var generation = Sql.Cte("Generation", "ID");
+                generation.SetSubQuery(Sql.UnionAll(
+                    Sql.Select(p.Mother, p, p.Name == "Steve"),
+                    Sql.Select(p2.Father, p2, p2.Name == "Steve"),
+                    Sql.Select(parent.Father, Sql.From(generation, Sql.InnerJoin(parent, generation["ID"] == parent.ID))),
+                    Sql.Select(parent.Mother, Sql.From(generation, Sql.InnerJoin(parent, generation["ID"] == parent.ID)))));
+                WriteValues(Sql.Select(Sql.SelectColumn(person.ID, person.Name, person.Mother, person.Father), Sql.From(generation, Sql.InnerJoin(person, generation["ID"] == person.ID))));
+            }
+            #endregion
+            #region Cte8
+            if (eventArgs.Node.Name == "trnCte8_Msdn")
+            {
+                // A recursive CTE over SimpleTree: every node under the roots, with its depth.
+                var t = new AdventureWorks2008R2.dbo.SimpleTree();
+                var t2 = new AdventureWorks2008R2.dbo.SimpleTree();
+                var tree = Sql.Cte("Tree", "Id", "ParentId", "Name", "Depth");
+                tree.SetSubQuery(Sql.UnionAll(
+                    Sql.Select(Sql.SelectColumn(t.Id, t.ParentId, t.Name, 0), t, t.ParentId == (string)null),
+                    Sql.Select(Sql.SelectColumn(t2.Id, t2.ParentId, t2.Name, tree["Depth"] + 1), Sql.From(t2, Sql.InnerJoin(tree, t2.ParentId == tree["Id"])))));
+                WriteValues(Sql.Select(Sql.SelectColumn(tree["Id"], tree["Name"], tree["Depth"]), tree, Sql.OrderBy(tree["Depth"], OrderByType.Asc, tree["Name"], OrderByType.Asc)));
+            }
+            #endregion
+            #region Cte9
+            if (eventArgs.Node.Name == "trnCte9_Msdn")
+            {
+                // A CTE feeding an UPDATE: a raise for the employees of the longest service.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                var e2 = new AdventureWorks2008R2.HumanResources.Employee();
+                var senior = Sql.Cte("Senior_CTE", Sql.Select(e2.BusinessEntityID, e2, Sql.OrderBy(e2.HireDate, OrderByType.Asc)).SetTop(10), "BusinessEntityID");
+                WriteValues(Sql.Update(e, Sql.Set(e.VacationHours, e.VacationHours + 8), Sql.From(senior), e.BusinessEntityID == senior["BusinessEntityID"]));
+            }
+            #endregion
+            #region Cte10
+            if (eventArgs.Node.Name == "trnCte10_Msdn")
+            {
+                // A recursive CTE with a running product: the factorials of 1 to 10.
+                var f = Sql.Cte("Factorials", "N", "Factorial");
+                f.SetSubQuery(Sql.UnionAll(Sql.Select(Sql.SelectColumn(1, 1)), Sql.Select(Sql.SelectColumn(f["N"] + 1, (f["N"] + 1) * f["Factorial"]), f, f["N"] < 10)));
+                WriteValues(Sql.Select(f.All, f));
+            }
+            #endregion
         }
     }
 }
