@@ -720,6 +720,380 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
                 WriteValues(Sql.Select(f.All, f));
             }
             #endregion
+            #region Update1
+            if (eventArgs.Node.Name == "trnUpdate1_Msdn")
+            {
+                // One column of every row.
+                var a = new AdventureWorks2008R2.Person.Address();
+                WriteValues(Sql.Update(a, Sql.Set(a.ModifiedDate, Sql.GetDate())));
+            }
+            #endregion
+            #region Update2
+            if (eventArgs.Node.Name == "trnUpdate2_Msdn")
+            {
+                // Several columns.
+                var s = new AdventureWorks2008R2.Sales.SalesPerson();
+                WriteValues(Sql.Update(s, Sql.Set(s.Bonus, 6000, s.CommissionPct, 0.10, s.SalesQuota, 250000)));
+            }
+            #endregion
+            #region Update3
+            if (eventArgs.Node.Name == "trnUpdate3_Msdn")
+            {
+                // SET to NULL.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Update(p, Sql.Set(p.Color, new SqlNull(), p.Size, new SqlNull()), p.ProductNumber % "BK-%"));
+            }
+            #endregion
+            #region Update4
+            if (eventArgs.Node.Name == "trnUpdate4_Msdn")
+            {
+                // An expression of the column itself: double the price of one model.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Update(p, Sql.Set(p.ListPrice, p.ListPrice * 2), p.ProductModelID == 37));
+            }
+            #endregion
+            #region Update5
+            if (eventArgs.Node.Name == "trnUpdate5_Msdn")
+            {
+                // WHERE with several conditions.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Update(p, Sql.Set(p.Color, "Metallic Red"), p.Name % "Road-250%" & p.Color == "Red"));
+            }
+            #endregion
+            #region Update6
+            if (eventArgs.Node.Name == "trnUpdate6_Msdn")
+            {
+                // TOP: ten rows only, whichever they are.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                WriteValues(Sql.Update(e, Sql.Set(e.VacationHours, e.VacationHours * 1.25)).SetTop(10));
+            }
+            #endregion
+            #region Update7
+            if (eventArgs.Node.Name == "trnUpdate7_Msdn")
+            {
+                // DEFAULT sets the column's default value.
+                var l = new AdventureWorks2008R2.Production.Location();
+                WriteValues(Sql.Update(l, Sql.Set(l.CostRate, Sql.DefaultValue), l.CostRate > 20.00));
+            }
+            #endregion
+            #region Update8
+            if (eventArgs.Node.Name == "trnUpdate8_Msdn")
+            {
+                // FROM with a join: Table2's ColB adds Table1's ColB of the same ColA.
+                var t1 = new AdventureWorks2008R2.dbo.Table1();
+                var t2 = new AdventureWorks2008R2.dbo.Table2();
+                WriteValues(Sql.Update(t2, Sql.Set(t2.ColB, t2.ColB + t1.ColB), Sql.From(t2, Sql.InnerJoin(t1, t2.ColA == t1.ColA))));
+            }
+            #endregion
+            #region Update9
+            if (eventArgs.Node.Name == "trnUpdate9_Msdn")
+            {
+                // FROM and WHERE: the sales of the latest order day are added to each sales person.
+                var s = new AdventureWorks2008R2.Sales.SalesPerson();
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                var h2 = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                WriteValues(Sql.Update(s, Sql.Set(s.SalesYTD, s.SalesYTD + h.SubTotal), Sql.From(s, Sql.InnerJoin(h, s.BusinessEntityID == h.SalesPersonID)),
+                    h.OrderDate == Sql.Select(Sql.Max(h2.OrderDate), h2, h2.SalesPersonID == s.BusinessEntityID)));
+            }
+            #endregion
+            #region Update10
+            if (eventArgs.Node.Name == "trnUpdate10_Msdn")
+            {
+                // A subquery in SET: the year's sales of each sales person.
+                var s = new AdventureWorks2008R2.Sales.SalesPerson();
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                WriteValues(Sql.Update(s, Sql.Set(s.SalesYTD, Sql.Select(Sql.Sum(h.SubTotal), h, h.SalesPersonID == s.BusinessEntityID & Sql.Year(h.OrderDate) == 2008))));
+            }
+            #endregion
+            #region Update11
+            if (eventArgs.Node.Name == "trnUpdate11_Msdn")
+            {
+                // A CTE names the rows to change: the pay rates below the average get a raise.
+                var h = new AdventureWorks2008R2.HumanResources.EmployeePayHistory();
+                var h2 = new AdventureWorks2008R2.HumanResources.EmployeePayHistory();
+                var low = Sql.Cte("LowRates", Sql.Select(h2.BusinessEntityID, h2, h2.Rate < Sql.Select(Sql.Avg(h.Rate), h)), "BusinessEntityID");
+                var pay = new AdventureWorks2008R2.HumanResources.EmployeePayHistory();
+                WriteValues(Sql.Update(pay, Sql.Set(pay.Rate, pay.Rate * 1.05), Sql.From(pay, Sql.InnerJoin(low, pay.BusinessEntityID == low["BusinessEntityID"]))));
+            }
+            #endregion
+            #region Update12
+            if (eventArgs.Node.Name == "trnUpdate12_Msdn")
+            {
+                // OUTPUT returns the values before (deleted) and after (inserted) the change.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                WriteValues(Sql.Update(e, Sql.Set(e.VacationHours, e.VacationHours * 1.25, e.ModifiedDate, Sql.GetDate()),
+                    Sql.Output(Sql.Inserted(e.BusinessEntityID), Sql.Deleted(e.VacationHours), Sql.Inserted(e.VacationHours), Sql.Inserted(e.ModifiedDate))).SetTop(10));
+            }
+            #endregion
+            #region Update13
+            if (eventArgs.Node.Name == "trnUpdate13_Msdn")
+            {
+                // OUTPUT with aliases and an expression of the old and new values, with WHERE.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Update(p, Sql.Set(p.ListPrice, p.ListPrice * 1.1),
+                    Sql.Output(Sql.Inserted(p.ProductID), Sql.Deleted(p.ListPrice) | "OldPrice", Sql.Inserted(p.ListPrice) | "NewPrice", Sql.Inserted(p.ListPrice) - Sql.Deleted(p.ListPrice) | "Change"),
+                    p.ProductSubcategoryID == 1));
+            }
+            #endregion
+            #region Update14
+            if (eventArgs.Node.Name == "trnUpdate14_Msdn")
+            {
+                // CASE in SET: a new price for each product line.
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Update(p, Sql.Set(p.ListPrice, Sql.Case(p.ProductLine).AddWhen("R", p.ListPrice * 1.1, "M", p.ListPrice * 1.2).SetElse(p.ListPrice)), p.ProductLine != (string)null));
+            }
+            #endregion
+            #region Update15
+            if (eventArgs.Node.Name == "trnUpdate15_Msdn")
+            {
+                // A string function in SET: a suffix on the names.
+                var r = new AdventureWorks2008R2.Production.ScrapReason();
+                WriteValues(Sql.Update(r, Sql.Set(r.Name, r.Name + " - tool malfunction"), r.ScrapReasonID < 10));
+            }
+            #endregion
+            #region Update16
+            if (eventArgs.Node.Name == "trnUpdate16_Msdn")
+            {
+                // WHERE with IN and a subquery: the products of the discontinued models.
+                var n = new AdventureWorks2008R2.dbo.NewProducts();
+                var p = new AdventureWorks2008R2.Production.Product();
+                WriteValues(Sql.Update(n, Sql.Set(n.DiscontinuedDate, Sql.GetDate(), n.ModifiedDate, Sql.GetDate()), Sql.In(n.ProductModelID, Sql.Select(p.ProductModelID, p, p.SellEndDate != (string)null))));
+            }
+            #endregion
+            #region Update17
+            if (eventArgs.Node.Name == "trnUpdate17_Msdn")
+            {
+                // Three tables in FROM: the vacation of the employees of one department.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                var h = new AdventureWorks2008R2.HumanResources.EmployeeDepartmentHistory();
+                var d = new AdventureWorks2008R2.HumanResources.Department();
+                WriteValues(Sql.Update(e, Sql.Set(e.VacationHours, e.VacationHours + 16),
+                    Sql.From(e, Sql.InnerJoin(h, e.BusinessEntityID == h.BusinessEntityID), Sql.InnerJoin(d, h.DepartmentID == d.DepartmentID)),
+                    d.Name == "Engineering" & h.EndDate == (string)null));
+            }
+            #endregion
+            #region Select1_General
+            if (eventArgs.Node.Name == "trnSelect1_General")
+            {
+                // Operators on columns build SQL expressions; C# precedence decides the brackets.
+                var p = new AdventureWorks2008R2.Production.Product();
+                SqlExpression margin = p.ListPrice - p.StandardCost, ratio = (p.ListPrice - p.StandardCost) / p.ListPrice * 100;
+                WriteValues("margin"); WriteValues(margin);
+                WriteValues("ratio"); WriteValues(ratio);
+                WriteValues("select"); WriteValues(Sql.Select(Sql.SelectColumn(p.Name, margin | "Margin", ratio | "Ratio"), p, ratio > 50));
+            }
+            #endregion
+            #region Select2_General
+            if (eventArgs.Node.Name == "trnSelect2_General")
+            {
+                // Comparisons give conditions; &, | and ! join and negate them before they meet a select.
+                var p = new AdventureWorks2008R2.Person.Person();
+                SqlWhere named = p.FirstName == "Kim" | p.FirstName == "Ken";
+                SqlWhere notTitled = !(p.Title % "M%") & p.EmailPromotion > 0;
+                WriteValues("named"); WriteValues(named);
+                WriteValues("notTitled"); WriteValues(notTitled);
+                WriteValues("select"); WriteValues(Sql.Select(Sql.SelectColumn(p.FirstName, p.LastName), p, named & notTitled));
+            }
+            #endregion
+            #region Select3_General
+            if (eventArgs.Node.Name == "trnSelect3_General")
+            {
+                // SetWhere replaces the condition, AndWhere and OrWhere add to it; each returns a new select.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var s = Sql.Select(Sql.SelectColumn(p.Name, p.Color, p.ListPrice), p, p.Color == "Black");
+                WriteValues("select"); WriteValues(s);
+                WriteValues("SetWhere"); WriteValues(s.SetWhere(p.Color == "Silver"));
+                WriteValues("AndWhere"); WriteValues(s.AndWhere(p.ListPrice > 1000));
+                WriteValues("AndWhere, OrWhere"); WriteValues(s.AndWhere(p.ListPrice > 1000).OrWhere(p.Color == (string)null));
+            }
+            #endregion
+            #region Select4_General
+            if (eventArgs.Node.Name == "trnSelect4_General")
+            {
+                // A select as a column: | names the column it gives.
+                var c = new AdventureWorks2008R2.Production.ProductCategory();
+                var s = new AdventureWorks2008R2.Production.ProductSubcategory();
+                var subcategories = Sql.Select(Sql.Count(), s, s.ProductCategoryID == c.ProductCategoryID) | "Subcategories";
+                WriteValues(Sql.Select(Sql.SelectColumn(c.Name, subcategories), c));
+            }
+            #endregion
+            #region Select5_General
+            if (eventArgs.Node.Name == "trnSelect5_General")
+            {
+                // A select as a derived table: passed where a table goes, its columns read through its All.
+                var h = new AdventureWorks2008R2.Sales.SalesOrderHeader();
+                var big = Sql.Select(Sql.SelectColumn(h.SalesOrderID, h.CustomerID, h.TotalDue), h, h.TotalDue > 100000) | "BigOrders";
+                WriteValues(Sql.Select(big.All, big));
+            }
+            #endregion
+            #region Select6_General
+            if (eventArgs.Node.Name == "trnSelect6_General")
+            {
+                // The indexer refers to a column of a subquery, by the column object or by its alias.
+                var d = new AdventureWorks2008R2.Sales.SalesOrderDetail();
+                var p = new AdventureWorks2008R2.Production.Product();
+                var totals = Sql.Select(Sql.SelectColumn(d.ProductID, Sql.Sum(d.LineTotal) | "Total"), d, Sql.GroupBy(d.ProductID)) | "Totals";
+                WriteValues(Sql.Select(Sql.SelectColumn(p.Name, totals["Total"]), Sql.From(totals, Sql.InnerJoin(p, p.ProductID == totals[d.ProductID])), totals["Total"] > 500000));
+            }
+            #endregion
+            #region Select7_General
+            if (eventArgs.Node.Name == "trnSelect7_General")
+            {
+                // SetTop takes a number or an expression, SetDistinct removes repeated rows.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var s = Sql.Select(Sql.SelectColumn(p.Color), p, p.Color != (string)null, Sql.OrderBy(p.Color, OrderByType.Asc));
+                WriteValues("SetDistinct"); WriteValues(s.SetDistinct(true));
+                WriteValues("SetTop(5)"); WriteValues(s.SetTop(5));
+                WriteValues("SetTop(expression)"); WriteValues(s.SetTop(Sql.Select(Sql.Count(), p) / 10));
+            }
+            #endregion
+            #region SetOperators1_General
+            if (eventArgs.Node.Name == "trnSetOperators1_General")
+            {
+                // UNION removes the rows both selects give.
+                var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+                var two = new AdventureWorks2008R2.dbo.EmployeeTwo();
+                WriteValues(Sql.Union(Sql.Select(Sql.SelectColumn(one.FirstName, one.LastName), one), Sql.Select(Sql.SelectColumn(two.FirstName, two.LastName), two)));
+            }
+            #endregion
+            #region SetOperators2_General
+            if (eventArgs.Node.Name == "trnSetOperators2_General")
+            {
+                // UNION ALL keeps them, and SetOrderBy sorts the whole result.
+                var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+                var two = new AdventureWorks2008R2.dbo.EmployeeTwo();
+                var all = Sql.UnionAll(Sql.Select(Sql.SelectColumn(one.JobTitle, one.LastName), one), Sql.Select(Sql.SelectColumn(two.JobTitle, two.LastName), two));
+                WriteValues(all.SetOrderBy(Sql.OrderBy(one.JobTitle, OrderByType.Asc)));
+            }
+            #endregion
+            #region SetOperators3_General
+            if (eventArgs.Node.Name == "trnSetOperators3_General")
+            {
+                // INTERSECT: the products that are also in the work orders.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var w = new AdventureWorks2008R2.Production.WorkOrder();
+                WriteValues(Sql.Intersect(Sql.Select(p.ProductID, p), Sql.Select(w.ProductID, w)));
+            }
+            #endregion
+            #region SetOperators4_General
+            if (eventArgs.Node.Name == "trnSetOperators4_General")
+            {
+                // EXCEPT: the products that are not in the work orders.
+                var p = new AdventureWorks2008R2.Production.Product();
+                var w = new AdventureWorks2008R2.Production.WorkOrder();
+                WriteValues(Sql.Except(Sql.Select(p.ProductID, p), Sql.Select(w.ProductID, w)));
+            }
+            #endregion
+            #region SetOperators5_General
+            if (eventArgs.Node.Name == "trnSetOperators5_General")
+            {
+                // Chaining: a set inside a set gets the brackets its precedence needs.
+                var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+                var two = new AdventureWorks2008R2.dbo.EmployeeTwo();
+                var three = new AdventureWorks2008R2.dbo.EmployeeThree();
+                var union = Sql.Union(Sql.Select(one.LastName, one), Sql.Select(two.LastName, two));
+                WriteValues("(one union two) except three"); WriteValues(Sql.Except(union, Sql.Select(three.LastName, three)));
+                WriteValues("three intersect (one union two)"); WriteValues(Sql.Intersect(Sql.Select(three.LastName, three), union));
+            }
+            #endregion
+            #region SetOperators6_General
+            if (eventArgs.Node.Name == "trnSetOperators6_General")
+            {
+                // A set as a derived table, read through its indexer.
+                var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+                var two = new AdventureWorks2008R2.dbo.EmployeeTwo();
+                var titles = Sql.UnionAll(Sql.Select(one.JobTitle, one), Sql.Select(two.JobTitle, two)) | "Titles";
+                WriteValues(Sql.Select(Sql.SelectColumn(titles["JobTitle"], Sql.Count() | "Employees"), titles, Sql.GroupBy(titles["JobTitle"])));
+            }
+            #endregion
+            #region Cte1_General
+            if (eventArgs.Node.Name == "trnCte1_General")
+            {
+                // A CTE over a set: its All and indexer read it like a table.
+                var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+                var three = new AdventureWorks2008R2.dbo.EmployeeThree();
+                var staff = Sql.Cte("Staff", Sql.Union(Sql.Select(Sql.SelectColumn(one.FirstName, one.LastName), one), Sql.Select(Sql.SelectColumn(three.FirstName, three.LastName), three)), "FirstName", "LastName");
+                WriteValues(Sql.Select(staff.All, staff, staff["LastName"] % "A%", Sql.OrderBy(staff["LastName"], OrderByType.Asc)));
+            }
+            #endregion
+            #region Cte2_General
+            if (eventArgs.Node.Name == "trnCte2_General")
+            {
+                // SetSubQuery gives a CTE its body after it is made, so the body can refer to the CTE itself.
+                var t = new AdventureWorks2008R2.dbo.SimpleTree();
+                var t2 = new AdventureWorks2008R2.dbo.SimpleTree();
+                var ancestors = Sql.Cte("Ancestors", "Id", "ParentId", "Name");
+                ancestors.SetSubQuery(Sql.UnionAll(Sql.Select(Sql.SelectColumn(t.Id, t.ParentId, t.Name), t, t.Name == "Leaf"),
+                    Sql.Select(Sql.SelectColumn(t2.Id, t2.ParentId, t2.Name), Sql.From(t2, Sql.InnerJoin(ancestors, t2.Id == ancestors["ParentId"])))));
+                WriteValues(Sql.Select(Sql.SelectColumn(ancestors["Name"]), ancestors));
+            }
+            #endregion
+            #region Update1_General
+            if (eventArgs.Node.Name == "trnUpdate1_General")
+            {
+                // SetWhere, AndWhere and OrWhere on an update, each returning a new one.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                var u = Sql.Update(e, Sql.Set(e.SickLeaveHours, e.SickLeaveHours + 8));
+                WriteValues("update"); WriteValues(u);
+                WriteValues("SetWhere"); WriteValues(u.SetWhere(e.Gender == "F"));
+                WriteValues("SetWhere, AndWhere, OrWhere"); WriteValues(u.SetWhere(e.Gender == "F").AndWhere(e.MaritalStatus == "M").OrWhere(e.SickLeaveHours < 20));
+            }
+            #endregion
+            #region Update2_General
+            if (eventArgs.Node.Name == "trnUpdate2_General")
+            {
+                // SetFrom, SetOutput and SetTop complete an update step by step.
+                var e = new AdventureWorks2008R2.HumanResources.Employee();
+                var p = new AdventureWorks2008R2.Person.Person();
+                var u = Sql.Update(e, Sql.Set(e.JobTitle, e.JobTitle + " (Senior)"), p.LastName % "S%");
+                WriteValues(u.SetFrom(e, Sql.InnerJoin(p, e.BusinessEntityID == p.BusinessEntityID)).SetOutput(Sql.Output(Sql.Deleted(e.JobTitle), Sql.Inserted(e.JobTitle))).SetTop(5));
+            }
+            #endregion
+            #region Exception1_ParameterNotCompatibleException
+            if (eventArgs.Node.Name == "trnException1_ParameterNotCompatibleException")
+            {
+                // A CASE takes either values or conditions in its WHENs, not both.
+                var p = new AdventureWorks2008R2.Production.Product();
+                try
+                {
+                    WriteValues(Sql.Case(p.Color).AddWhen("Red", "R").AddWhen(p.Color == "Blue", "B"));
+                }
+                catch (ParameterNotCompatibleException exception)
+                {
+                    WriteException(exception);
+                }
+            }
+            #endregion
+            #region Exception1_ObjectNotReadyForTheProcessException
+            if (eventArgs.Node.Name == "trnException1_ObjectNotReadyForTheProcessException")
+            {
+                // AndWhere adds to a WHERE, so a select without one is not ready for it.
+                var p = new AdventureWorks2008R2.Production.Product();
+                try
+                {
+                    WriteValues(Sql.Select(p.Name, p).AndWhere(p.ListPrice > 100));
+                }
+                catch (ObjectNotReadyForTheProcessException exception)
+                {
+                    WriteException(exception);
+                }
+            }
+            #endregion
+            #region Exception2_ObjectNotReadyForTheProcessException
+            if (eventArgs.Node.Name == "trnException2_ObjectNotReadyForTheProcessException")
+            {
+                // The same for OrWhere on an update without a WHERE.
+                var p = new AdventureWorks2008R2.Production.Product();
+                try
+                {
+                    WriteValues(Sql.Update(p, Sql.Set(p.ListPrice, p.ListPrice * 2)).OrWhere(p.ListPrice < 10));
+                }
+                catch (ObjectNotReadyForTheProcessException exception)
+                {
+                    WriteException(exception);
+                }
+            }
+            #endregion
         }
     }
 }
