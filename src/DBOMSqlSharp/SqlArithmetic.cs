@@ -78,9 +78,9 @@ namespace DBOMSqlSharp
                     temp = temp.InRoundBrackets();
                 string temp1 = Right.SqlString;
                 // Right operands need brackets when the operator does not distribute: a - (b + c),
-                // a * (b - c), a / (b * c). Plus, for example, leaves a + b - c bare because the
-                // value is the same.
-                if ((GetType() == typeof(SqlSubtract) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlMultiply) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlDivide) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlMultiply))))
+                // a * (b - c), a / (b * c), a / (b / c). Plus, for example, leaves a + b - c bare
+                // because the value is the same.
+                if ((GetType() == typeof(SqlSubtract) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlMultiply) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlDivide) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlMultiply), typeof(SqlDivide))))
                     temp1 = temp1.InRoundBrackets();
 
                 string str = temp + " " + Operator + " " + temp1;

@@ -45,5 +45,58 @@ namespace DBOMSqlSharp.Tests
             Assert.Contains("values", sql.ToLower());
             Assert.Equal(2, insert.SqlParameters.Count);
         }
+        [Fact]
+        public void CrossJoinHasNoOn()
+        {
+            var e = new AdventureWorks2008R2.HumanResources.Employee();
+            var d = new AdventureWorks2008R2.HumanResources.Department();
+            var select = Sql.Select(e.BusinessEntityID, Sql.From(e, Sql.CrossJoin(d, null)));
+
+            Assert.EndsWith("cross join HumanResources.Department d", select.SqlString);
+            Assert.NotNull(select.SqlNode);
+        }
+
+        [Fact]
+        public void AliasedSubqueryInColumnListIsNamed()
+        {
+            var p = new AdventureWorks2008R2.Person.Person();
+            var p2 = new AdventureWorks2008R2.Person.Person();
+            var select = Sql.Select(Sql.SelectColumn(p.LastName, Sql.Select(Sql.Count(), p2) | "Random Person"), p);
+
+            Assert.Contains("\n\t) as [Random Person]\nfrom", select.SqlString);
+        }
+
+        [Fact]
+        public void CaseRejectsMixedWhenKinds()
+        {
+            var p = new AdventureWorks2008R2.Production.Product();
+
+            Assert.Throws<ParameterNotCompatibleException>(() => Sql.Case(p.Color).AddWhen("Red", "R").AddWhen(p.Color == "Blue", "B"));
+            Assert.Throws<ParameterNotCompatibleException>(() => Sql.Case().AddWhen(p.Color == "Blue", "B").AddWhen("Red", "R"));
+            Assert.Contains("when", Sql.Case().AddWhen(p.Color == "Blue", "B").AddWhen(p.Color == "Red", "R").SqlString);
+        }
+
+        [Fact]
+        public void SubqueriesAreBracketedExceptUnderSetsAndCtes()
+        {
+            var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+            var two = new AdventureWorks2008R2.dbo.EmployeeTwo();
+            var union = Sql.Union(Sql.Select(one.LastName, one), Sql.Select(two.LastName, two));
+            var cte = Sql.Cte("Names", union, "LastName");
+            string sql = Sql.Select(cte.All, cte, Sql.In(cte["LastName"], Sql.Select(one.LastName, one))).SqlString;
+
+            Assert.StartsWith("with Names(LastName) as\n(\n\tselect", sql);
+            Assert.Contains("\n\tunion\n\tselect", sql);
+            Assert.Contains("in (\n\t\tselect", sql);
+        }
+
+        [Fact]
+        public void DivisionByAQuotientKeepsItsBrackets()
+        {
+            SqlInt a = 1, b = 2, c = 3;
+
+            Assert.Matches(@"^@Int\d+ / \(@Int\d+ / @Int\d+\)$", (a / (b / c)).SqlString);
+            Assert.Matches(@"^@Int\d+ / @Int\d+ / @Int\d+$", (a / b / c).SqlString);
+        }
     }
 }
