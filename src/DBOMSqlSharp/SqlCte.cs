@@ -98,12 +98,18 @@ namespace DBOMSqlSharp
             get { return new SqlAllColumns(this); }
         }
 
+        bool connectionStringRead = false;
         public string ConnectionString
         {
             get
             {
-                // Throws NullReferenceException while no subquery has been set.
-                return SubQuery.ConnectionString;
+                // A recursive CTE reaches itself again through its subquery; that inner read gives
+                // null instead of recursing for ever. Throws NullReferenceException while no
+                // subquery has been set.
+                if (connectionStringRead) return null;
+                connectionStringRead = true;
+                try { return SubQuery.ConnectionString; }
+                finally { connectionStringRead = false; }
             }
         }
 

@@ -241,7 +241,7 @@ namespace DBOMSqlSharp
             }
         }
         /// <summary>
-        /// Renders e.g. "insert top (...) into T\n(c1,c2)\nvalues1,\nvalues2\nselect ...". Parts
+        /// Renders e.g. "insert top (...) into T\n(c1,c2)\nvalues(...),\n(...)\nselect ...". Parts
         /// that are null are left out together with their leading newline.
         /// </summary>
         public override string SqlString
@@ -276,10 +276,10 @@ namespace DBOMSqlSharp
                 {
                     for (int i = 0; i < this.InsertValues.Count; i++)
                     {
-                        // Rows are joined with ",\n". For 3 rows that gives 2 separators, and the
-                        // first row gets none.
-                        if (i != 0) insertValues += ",\n";
-                        insertValues += this.InsertValues[i].SqlString;
+                        // Rows are joined with ",\n", and only the first row keeps its "values"
+                        // keyword: values(...),\n(...).
+                        if (i != 0) insertValues += ",\n" + this.InsertValues[i].SqlString.Substring("values".Length);
+                        else insertValues += this.InsertValues[i].SqlString;
                     }
                 }
                 if (insertValues != "") insertValues = "\n" + insertValues;

@@ -17,6 +17,8 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
         public Main()
         {
             InitializeComponent();
+            // A statement without a table, such as a CTE over constants, runs on the same server.
+            SqlDatabase.DefaultConnectionString = AdventureWorks2008R2.MIRAVELServer.ConnectionString ?? SqlDatabase.DefaultConnectionString;
         }
 
         private void Main_Load(object sender, EventArgs e)

@@ -1,4 +1,8 @@
+using System.Data;
+using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -21,7 +25,7 @@ namespace DBOMSqlSharp.Tests
 
         internal static T Field<T>(Form form, string name)
         {
-            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+            return (T)form.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(form);
         }
 
         /// <summary>
@@ -47,6 +51,28 @@ namespace DBOMSqlSharp.Tests
                 // Region3: the select whose WHERE compares a MAX subquery.
                 Assert.Contains("max(", text.ToLower());
                 Assert.NotEmpty(Field<TreeView>(form, "trvExecution").Nodes);
+            }
+        }
+
+        [Fact]
+        public void ShowExecutionResultRunsTheStatementOnTheServer()
+        {
+            // The SQL Server stand-in, on the port that the program's connection string names; one
+            // already running serves as well.
+            new Thread(() => { try { SqlServerStandIn.Program.Main(new string[0]); } catch (SocketException) { } }) { IsBackground = true }.Start();
+            using (Form form = OpenMain())
+            {
+                Field<CheckBox>(form, "chbShowExecutionResult").Checked = true;
+                string select = Select(form, "trnSelect7_Msdn");
+                DataRow row = ((DataTable)Field<DataGridView>(form, "dgvMain").DataSource).Rows.Cast<DataRow>().Single();
+                string update = Select(form, "trnUpdate1_Msdn");
+                // A recursive CTE over constants has no table: it runs on the same server.
+                string cte = Select(form, "trnCte10_Msdn");
+
+                Assert.Equal(select, row["Statement"]);
+                Assert.Contains(row.Table.Columns.Cast<DataColumn>(), column => column.ColumnName.StartsWith("@Int") && "1000".Equals(row[column]));
+                Assert.Equal("0", Field<RichTextBox>(form, "rtbConsole").Text);
+                Assert.DoesNotContain("Exception occured", update + cte);
             }
         }
 

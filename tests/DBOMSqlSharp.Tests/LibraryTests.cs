@@ -34,16 +34,15 @@ namespace DBOMSqlSharp.Tests
         }
 
         [Fact]
-        public void InsertRendersColumnsAndValues()
+        public void InsertOfTwoRowsHasOneValuesKeyword()
         {
             var t2 = new AdventureWorks2008R2.dbo.Table2();
-            var insert = Sql.Insert(t2, Sql.InsertColumn(t2.ColA, t2.ColB), Sql.InsertValue(1, 2.5));
+            var insert = Sql.Insert(t2, Sql.InsertColumn(t2.ColA, t2.ColB), Sql.InsertValue(7, 1.5), Sql.InsertValue(8, 2.5));
             string sql = insert.SqlString;
+            var names = insert.SqlParameters.Select(p => "@" + p.ParameterName).ToArray();
 
-            Assert.Contains("ColA", sql);
-            Assert.Contains("ColB", sql);
-            Assert.Contains("values", sql.ToLower());
-            Assert.Equal(2, insert.SqlParameters.Count);
+            Assert.Equal(4, names.Length);
+            Assert.EndsWith("(\n\tColA,\n\tColB\n)\nvalues(\n\t" + names[0] + ",\n\t" + names[1] + "\n),\n(\n\t" + names[2] + ",\n\t" + names[3] + "\n)", sql);
         }
         [Fact]
         public void CrossJoinHasNoOn()

@@ -16,7 +16,7 @@ namespace DBOMSqlSharp_AdventureWorks2008R2.Properties {
         [global::System.Configuration.ApplicationScopedSettingAttribute()]
         [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
         [global::System.Configuration.SpecialSettingAttribute(global::System.Configuration.SpecialSetting.ConnectionString)]
-        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=localhost;Initial Catalog=AdventureWorks2008R2;Integrated Security=True")]
+        [global::System.Configuration.DefaultSettingValueAttribute("Data Source=localhost;User ID=sa;Password=YOUR_PASSWORD;Initial Catalog=AdventureWorks2008R2;")]
         public string AdventureWorks2008R2ConnectionString {
             get {
                 return ((string)(this["AdventureWorks2008R2ConnectionString"]));
