@@ -53,5 +53,17 @@ namespace DBOMSqlSharp
                 return result;
             }
         }
+
+        public override string HtmlString
+        {
+            get
+            {
+                OnSqlStringIn(this, EventArgs.Empty);
+                string prefix = AggregatePrefix.SqlString();
+                string html = FunctionNameHtml + SqlCodeHtml.InRoundBrackets((prefix.Length > 0 ? SqlCodeHtml.Blue(0, prefix, 1) : "") + base.HtmlString);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
+        }
     }
 }

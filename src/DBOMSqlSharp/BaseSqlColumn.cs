@@ -247,7 +247,11 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return SqlCodeHtml.Column(this);
+                // The column as SqlString names it: by its table's alias, or inside an UPDATE by the
+                // target table's name.
+                string column = SqlCode.Column(name);
+                string s = SqlString;
+                return SqlCodeHtml.Black(s.Substring(0, s.Length - column.Length - 1)) + ".".Gray() + SqlCodeHtml.Black(column);
             }
         }
     }

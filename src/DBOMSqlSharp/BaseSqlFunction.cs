@@ -106,7 +106,17 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get { return ""; }
+            get
+            {
+                string html = "";
+                for (int i = 0; i < Expressions.Count; i++)
+                {
+                    if (html.Length != 0)
+                        html += ", ".Gray();
+                    html += Expressions[i].HtmlString;
+                }
+                return html;
+            }
         }
     }
 }

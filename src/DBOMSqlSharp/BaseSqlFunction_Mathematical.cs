@@ -23,6 +23,17 @@ namespace DBOMSqlSharp
                 return s;
             }
         }
+
+        public override string HtmlString
+        {
+            get
+            {
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = FunctionNameHtml + SqlCodeHtml.InRoundBrackets(base.HtmlString);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
+        }
     }
 
     public class SqlAbs : BaseSqlMathematicalFunction

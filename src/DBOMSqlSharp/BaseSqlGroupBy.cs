@@ -114,7 +114,18 @@ namespace DBOMSqlSharp
 		{
 			get
 			{
-				return "";
+				// The HTML form of ColumnsString, in the rendering pass that the subclasses' ColumnsString
+				// opens.
+				OnSqlStringIn(this, EventArgs.Empty);
+				string html = "";
+				foreach (BaseSqlObject column in Columns)
+				{
+					if (html.Length > 0)
+						html += ",".Gray() + HtmlCode.br();
+					html += column.HtmlString;
+				}
+				OnSqlStringOut(this, EventArgs.Empty);
+				return html;
 			}
 		}
 	}

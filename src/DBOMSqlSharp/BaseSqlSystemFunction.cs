@@ -29,5 +29,16 @@ namespace DBOMSqlSharp
                 return result;
             }
         }
+
+        public override string HtmlString
+        {
+            get
+            {
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = FunctionNameHtml + SqlCodeHtml.InRoundBrackets(base.HtmlString);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
+        }
     }
 }

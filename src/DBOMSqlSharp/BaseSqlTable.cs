@@ -162,7 +162,7 @@ namespace DBOMSqlSharp
 
 		public override string HtmlString
 		{
-			get { return SqlCodeHtml.SelectableObject(this); }
+			get { return SqlCodeHtml.Black(schema_name) + ".".Gray() + SqlCodeHtml.Black(name); }
 		}
 		#endregion
 

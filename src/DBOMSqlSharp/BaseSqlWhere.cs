@@ -93,10 +93,7 @@ namespace DBOMSqlSharp
         }
         public override string HtmlString
         {
-            get
-            {
-                return @"";
-            }
+            get { return Search.HtmlString; }
         }
         #endregion
     }
@@ -168,7 +165,10 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return @"";
+                this.OnSqlStringIn(this, EventArgs.Empty);
+                string html = SqlCodeHtml.where() + HtmlCode.Tab_After_br(HtmlCode.br() + base.HtmlString);
+                this.OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
     }
@@ -203,7 +203,10 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return @"";
+                this.OnSqlStringIn(this, EventArgs.Empty);
+                string html = SqlCodeHtml.having() + HtmlCode.Tab_After_br(HtmlCode.br() + base.HtmlString);
+                this.OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
     }
@@ -240,7 +243,10 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return @"";
+                this.OnSqlStringIn(this, EventArgs.Empty);
+                string html = SqlCodeHtml.Blue("on") + HtmlCode.Tab_After_br(HtmlCode.br() + base.HtmlString);
+                this.OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
     }

@@ -55,8 +55,11 @@ namespace DBOMSqlSharp
         {
             get
             {
-                // Literal values contribute nothing to the HTML rendering.
-                return "";
+                // Where SqlString names the parameter, the HTML shows its value.
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = SqlCodeHtml.Variable(SqlParameters[0].Value);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
         #endregion
@@ -95,6 +98,11 @@ namespace DBOMSqlSharp
                 OnSqlStringOut(this, EventArgs.Empty);
                 return s;
             }
+        }
+
+        public override String HtmlString
+        {
+            get { return SqlCodeHtml.Blue("null"); }
         }
         #endregion
     }

@@ -84,7 +84,10 @@ namespace DBOMSqlSharp
 		{
 			get
 			{
-				return "";
+				OnSqlStringIn(this, new EventArgs());
+				string html = ReferenceEquals(From, null) ? "*".Gray() : SqlCodeHtml.Black(From.AliasName) + ".*".Gray();
+				OnSqlStringOut(this, new EventArgs());
+				return html;
 			}
 		}
 	}

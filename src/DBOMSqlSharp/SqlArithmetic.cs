@@ -92,7 +92,16 @@ namespace DBOMSqlSharp
         {
             get
             {
-                string html = "";
+                // Built as SqlString is, with the same brackets.
+                OnSqlStringIn(this, EventArgs.Empty);
+                string left = Left.HtmlString;
+                if (TypeIn(typeof(SqlMultiply), typeof(SqlDivide)) && Left.TypeIn(typeof(SqlAdd), typeof(SqlSubtract)))
+                    left = SqlCodeHtml.InRoundBrackets(left);
+                string right = Right.HtmlString;
+                if ((GetType() == typeof(SqlSubtract) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlMultiply) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlDivide) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlMultiply), typeof(SqlDivide))))
+                    right = SqlCodeHtml.InRoundBrackets(right);
+                string html = left + " " + SqlCodeHtml.Operator(Operator) + " " + right;
+                OnSqlStringOut(this, EventArgs.Empty);
                 return html;
             }
         }

@@ -85,7 +85,10 @@ namespace DBOMSqlSharp
 		{
 			get
 			{
-				return "";
+				OnSqlStringIn(this, new EventArgs());
+				string html = Expression.HtmlString + SqlCodeHtml.Blue(1, "as", 1) + SqlCodeHtml.Black(SqlCode.Alias(asValue));
+				OnSqlStringOut(this, new EventArgs());
+				return html;
 			}
 		}
 	}

@@ -157,8 +157,13 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            // Always an empty string, so a bitwise expression is not shown in the Html output.
-            get { return ""; }
+            get
+            {
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = ((IBaseSqlObject)this.left).HtmlString + " " + SqlCodeHtml.Operator(this.Operator) + " " + ((IBaseSqlObject)this.right).HtmlString;
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
         }
 
         #endregion

@@ -65,5 +65,19 @@ namespace DBOMSqlSharp
                 return result;
             }
         }
+
+        public override string HtmlString
+        {
+            get
+            {
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = Expressions[0].HtmlString + SqlCodeHtml.Blue(1, "as", 1) + SqlCodeHtml.Blue(dataType.SqlString());
+                if (length != 0)
+                    html += SqlCodeHtml.InRoundBrackets(SqlCodeHtml.Black(length.ToString()));
+                html = this.FunctionNameHtml + SqlCodeHtml.InRoundBrackets(html);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
+        }
     }
 }

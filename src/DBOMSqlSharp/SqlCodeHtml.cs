@@ -286,6 +286,39 @@ namespace DBOMSqlSharp
             return HtmlCode.nbsp(prefixSpaceCount) + Black(SqlCode.Column(column.name)) + HtmlCode.nbsp(suffixSpaceCount);
         }
 
+        #region Usage
+        /// <summary>
+        /// The HTML form of <code>InRoundBrackets</code>: gray brackets around the inner HTML, with a
+        /// tab after each of its line breaks.
+        /// </summary>
+        #endregion
+        public static string InRoundBrackets(string innerHtml)
+        {
+            return Gray("(") + HtmlCode.Tab_After_br(innerHtml) + Gray(")");
+        }
+        #region Usage
+        /// <summary>
+        /// The HTML form of <code>InRoundBracketsLine</code>: the inner HTML on its own indented
+        /// lines between the brackets.
+        /// </summary>
+        #endregion
+        public static string InRoundBracketsLine(string innerHtml)
+        {
+            return Gray("(") + HtmlCode.Tab_After_br(HtmlCode.br() + innerHtml) + HtmlCode.br() + Gray(")");
+        }
+
+        #region Usage
+        /// <summary>
+        /// Formats an Sql operator: a word such as <code>"like"</code> as a keyword, a symbol such
+        /// as <code>"&lt;&gt;"</code> in gray.
+        /// </summary>
+        /// <param name="sqlOperator">The operator's Sql text.</param>
+        #endregion
+        public static string Operator(string sqlOperator)
+        {
+            return char.IsLetter(sqlOperator[0]) ? Blue(sqlOperator) : Gray(System.Net.WebUtility.HtmlEncode(sqlOperator));
+        }
+
         public static string Red(string innerHtml)
         {
             return HtmlCode.span("Courier New", "10pt", "Red", innerHtml);

@@ -87,7 +87,10 @@ namespace DBOMSqlSharp
 		{
 			get
 			{
-				return "";
+				OnSqlStringIn(this, new EventArgs());
+				string html = Expression.HtmlString + SqlCodeHtml.Blue(1, "collate", 1) + SqlCodeHtml.Black(Collate.SqlString());
+				OnSqlStringOut(this, new EventArgs());
+				return html;
 			}
 		}
 	}

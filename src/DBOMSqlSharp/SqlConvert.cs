@@ -69,5 +69,20 @@ namespace DBOMSqlSharp
                 return result;
             }
         }
+
+        public override string HtmlString
+        {
+            get
+            {
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = SqlCodeHtml.Blue(dataType.SqlString());
+                if (length != 0)
+                    html += SqlCodeHtml.InRoundBrackets(SqlCodeHtml.Black(length.ToString()));
+                html += ", ".Gray() + Expressions[0].HtmlString;
+                html = this.FunctionNameHtml + SqlCodeHtml.InRoundBrackets(html);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
+        }
     }
 }

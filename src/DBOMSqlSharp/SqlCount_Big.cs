@@ -52,5 +52,18 @@ namespace DBOMSqlSharp
                 return result;
             }
         }
+
+        public override string HtmlString
+        {
+            get
+            {
+                if (Expressions.Count != 0)
+                    return base.HtmlString;
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = FunctionNameHtml + SqlCodeHtml.InRoundBrackets("*".Gray());
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
+        }
     }
 }

@@ -231,12 +231,15 @@ namespace DBOMSqlSharp
         {
             get
             {
-                StringBuilder q = new StringBuilder();
-
-
-
-
-                return q.ToString();
+                // Built as SqlString is, in the same rendering pass.
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = SqlCodeHtml.Blue(0, "with", 1) + SqlCodeHtml.Black(CteName) + SqlCodeHtml.InRoundBrackets(ColumnNames.Select(c => SqlCodeHtml.Black(c)).Aggregate((string c, string n) => c + ", ".Gray() + n)) + SqlCodeHtml.Blue(1, "as");
+                html += HtmlCode.br() + "(".Gray();
+                if (!ReferenceEquals(this.SubQuery, null))
+                    html += HtmlCode.Tab_After_br(HtmlCode.br() + this.SubQuery.HtmlString);
+                html += HtmlCode.br() + ")".Gray();
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
 

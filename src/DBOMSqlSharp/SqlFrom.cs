@@ -152,7 +152,22 @@ namespace DBOMSqlSharp
 				return fromString;
 			}
 		}
-		public override string HtmlString { get { return ""; } }
+		public override string HtmlString
+		{
+			get
+			{
+				// Built as SqlString is, in the same rendering pass.
+				OnSqlStringIn(this, EventArgs.Empty);
+				string html = SqlCodeHtml.from();
+				string dataSourceHtml = From is SqlCte ? SqlCodeHtml.Black((From as SqlCte).CteName) : From.HtmlString;
+				string aliasHtml = From.AliasName == null ? "" : SqlCodeHtml.Black(1, From.AliasName);
+				html += HtmlCode.Tab_After_br(HtmlCode.br() + dataSourceHtml + aliasHtml);
+				foreach (SqlJoin join in Joins)
+					html += HtmlCode.Tab_After_br(HtmlCode.br() + join.HtmlString);
+				OnSqlStringOut(this, EventArgs.Empty);
+				return html;
+			}
+		}
 		#endregion
 	}
 }

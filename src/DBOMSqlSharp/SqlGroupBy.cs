@@ -151,11 +151,7 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get
-            {
-                // No HTML form is produced for this clause.
-                return "";
-            }
+            get { return SqlCodeHtml.groupby() + HtmlCode.Tab_After_br(HtmlCode.br() + base.HtmlString); }
         }
 
         /// <summary>
@@ -222,10 +218,7 @@ namespace DBOMSqlSharp
 
             public override string HtmlString
             {
-                get
-                {
-                    return "";
-                }
+                get { return SqlCodeHtml.InRoundBrackets(base.HtmlString); }
             }
 
             /// <summary>
@@ -360,10 +353,7 @@ namespace DBOMSqlSharp
                 }
                 public override string HtmlString
                 {
-                    get
-                    {
-                        return "";
-                    }
+                    get { return SqlObject.HtmlString; }
                 }
             }
         }
@@ -439,10 +429,7 @@ namespace DBOMSqlSharp
 
             public override string HtmlString
             {
-                get
-                {
-                    return "";
-                }
+                get { return SqlCodeHtml.Blue("cube") + HtmlCode.br() + SqlCodeHtml.InRoundBracketsLine(base.HtmlString); }
             }
 
             /// <summary>
@@ -570,10 +557,7 @@ namespace DBOMSqlSharp
                 }
                 public override string HtmlString
                 {
-                    get
-                    {
-                        return "";
-                    }
+                    get { return SqlObject.HtmlString; }
                 }
             }
         }
@@ -648,10 +632,7 @@ namespace DBOMSqlSharp
 
             public override string HtmlString
             {
-                get
-                {
-                    return "";
-                }
+                get { return SqlCodeHtml.Blue("rollup") + HtmlCode.br() + SqlCodeHtml.InRoundBracketsLine(base.HtmlString); }
             }
 
             /// <summary>
@@ -779,10 +760,7 @@ namespace DBOMSqlSharp
                 }
                 public override string HtmlString
                 {
-                    get
-                    {
-                        return "";
-                    }
+                    get { return SqlObject.HtmlString; }
                 }
             }
         }
@@ -875,10 +853,7 @@ namespace DBOMSqlSharp
 
             public override string HtmlString
             {
-                get
-                {
-                    return "";
-                }
+                get { return SqlCodeHtml.Blue("grouping sets") + HtmlCode.br() + SqlCodeHtml.InRoundBracketsLine(base.HtmlString); }
             }
 
             /// <summary>
@@ -1023,10 +998,7 @@ namespace DBOMSqlSharp
                 }
                 public override string HtmlString
                 {
-                    get
-                    {
-                        return "";
-                    }
+                    get { return SqlObject.HtmlString; }
                 }
             }
         }
@@ -1190,15 +1162,9 @@ namespace DBOMSqlSharp
                     return s;
                 }
             }
-            /// <summary>
-            /// No HTML form is produced; this always returns an empty string.
-            /// </summary>
             public override string HtmlString
             {
-                get
-                {
-                    return "";
-                }
+                get { return SqlObject.HtmlString; }
             }
         }
     }

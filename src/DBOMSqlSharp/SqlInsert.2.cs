@@ -303,7 +303,38 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return "";
+                // Built as SqlString is, in the same rendering pass.
+                OnSqlStringIn(this, EventArgs.Empty);
+                string cteHtml = "";
+                if (object.ReferenceEquals(this, ExecutionRoot))
+                {
+                    ISqlFrom cteTable = this.Select == null ? null : this.Select.DataSources(true, typeof(SqlCte)).FirstOrDefault();
+                    if (cteTable != null)
+                        cteHtml = cteTable.HtmlString + HtmlCode.br();
+                }
+                string top = object.ReferenceEquals(this.Top, null) ? "" : " " + this.Top.HtmlString;
+                string insert = this.Table.HtmlString;
+                string insertColumn = object.ReferenceEquals(this.InsertColumn, null) ? "" : HtmlCode.br() + this.InsertColumn.HtmlString;
+                string insertValues = "";
+                if (!object.ReferenceEquals(this.InsertValues, null))
+                {
+                    for (int i = 0; i < this.InsertValues.Count; i++)
+                    {
+                        // Only the first row keeps its "values" keyword.
+                        if (i != 0) insertValues += ",".Gray() + HtmlCode.br() + this.InsertValues[i].HtmlString.Substring(SqlCodeHtml.Blue("values").Length);
+                        else insertValues += this.InsertValues[i].HtmlString;
+                    }
+                }
+                if (insertValues != "") insertValues = HtmlCode.br() + insertValues;
+                string select = object.ReferenceEquals(this.Select, null) ? "" : HtmlCode.br() + this.Select.HtmlString;
+                if (this.InsertDefaultValues)
+                    insert = SqlCodeHtml.Blue("insert") + top + SqlCodeHtml.Blue(1, "into", 1) + insert + SqlCodeHtml.Blue(1, "default values");
+                else
+                    insert = cteHtml + SqlCodeHtml.Blue("insert") + top + SqlCodeHtml.Blue(1, "into", 1) + insert + insertColumn + insertValues + select;
+                if (IdentityInsert)
+                    insert = SqlCodeHtml.Blue(0, "set identity_insert", 1) + SqlCodeHtml.Black(this.Table.schema_name) + ".".Gray() + SqlCodeHtml.Black(this.Table.name) + SqlCodeHtml.Blue(1, "on") + HtmlCode.br() + insert;
+                OnSqlStringOut(this, EventArgs.Empty);
+                return insert;
             }
         }
     }

@@ -100,7 +100,19 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get { return ""; }
+            get
+            {
+                OnSqlStringIn(this, new EventArgs());
+                string html = "";
+                foreach (BaseSqlColumn c in Columns)
+                {
+                    if (html.Length != 0) html += ",".Gray() + HtmlCode.br();
+                    html += SqlCodeHtml.InsertColumn(c);
+                }
+                html = "(".Gray() + HtmlCode.Tab_After_br(HtmlCode.br() + html) + HtmlCode.br() + ")".Gray();
+                OnSqlStringOut(this, new EventArgs());
+                return html;
+            }
         }
     }
 
@@ -261,7 +273,20 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get { return ""; }
+            get
+            {
+                OnSqlStringIn(this, new EventArgs());
+                string html = SqlCodeHtml.Blue("values") + "(".Gray() + HtmlCode.br();
+                for (int i = 0; i < Values.Count; i++)
+                {
+                    if (i != 0)
+                        html += ",".Gray() + HtmlCode.br();
+                    html += HtmlCode.Tab() + HtmlCode.Tab_After_br(Values[i].HtmlString);
+                }
+                html += HtmlCode.br() + ")".Gray();
+                OnSqlStringOut(this, new EventArgs());
+                return html;
+            }
         }
 
         /// <summary>
@@ -449,7 +474,7 @@ namespace DBOMSqlSharp
 
             public override string HtmlString
             {
-                get { return ""; }
+                get { return SqlObject.HtmlString; }
             }
         }
     }

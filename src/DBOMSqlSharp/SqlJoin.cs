@@ -147,7 +147,13 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return "";
+                // Built as SqlString is, in the same rendering pass.
+                this.OnSqlStringIn(this, new System.EventArgs());
+                String fromHtml = (this.From is SqlCte) ? SqlCodeHtml.Black(((SqlCte)this.From).CteName) : this.From.HtmlString;
+                String aliasHtml = (this.From.AliasName == null) ? "" : SqlCodeHtml.Black(1, this.From.AliasName);
+                String result = SqlCodeHtml.Blue(0, JoinOperator, 1) + fromHtml + aliasHtml + (On == null ? "" : " " + On.HtmlString);
+                this.OnSqlStringOut(this, new System.EventArgs());
+                return result;
             }
         }
     }

@@ -140,7 +140,19 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					// Built as SqlString is, in the same rendering pass.
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = Left.HtmlString;
+					if (GetType() == typeof(SqlAnd) && Left.GetType() == typeof(SqlOr))
+						html = SqlCodeHtml.InRoundBrackets(html);
+					string rightHtml = Right.HtmlString;
+					if (GetType() == typeof(SqlAnd) && Right.GetType() == typeof(SqlOr))
+						rightHtml = SqlCodeHtml.InRoundBrackets(rightHtml);
+					html += HtmlCode.br() + SqlCodeHtml.Blue(0, Operator, 1) + rightHtml;
+					if (this.Not)
+						html = SqlCodeHtml.Blue("not") + SqlCodeHtml.InRoundBrackets(html);
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -267,7 +279,11 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = (this.Not ? SqlCodeHtml.Blue(0, "not", 1) : "");
+					html += Compare.Left.HtmlString + " " + SqlCodeHtml.Operator(Compare.MatchOperator) + SqlCodeHtml.Blue(1, "all", 1) + Compare.Right.HtmlString;
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -359,7 +375,11 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = (this.Not ? SqlCodeHtml.Blue(0, "not", 1) : "");
+					html += Compare.Left.HtmlString + " " + SqlCodeHtml.Operator(Compare.MatchOperator) + SqlCodeHtml.Blue(1, "any", 1) + Compare.Right.HtmlString;
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -452,7 +472,11 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = (this.Not ? SqlCodeHtml.Blue(0, "not", 1) : "");
+					html += Compare.Left.HtmlString + " " + SqlCodeHtml.Operator(Compare.MatchOperator) + SqlCodeHtml.Blue(1, "some", 1) + Compare.Right.HtmlString;
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -560,7 +584,10 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = this.InputExpression.HtmlString + SqlCodeHtml.Blue(1, "between", 1) + this.BeginExpression.HtmlString + SqlCodeHtml.Blue(1, "and", 1) + this.EndExpression.HtmlString;
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -666,7 +693,10 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = this.InputExpression.HtmlString + SqlCodeHtml.Blue(1, "not between", 1) + this.BeginExpression.HtmlString + SqlCodeHtml.Blue(1, "and", 1) + this.EndExpression.HtmlString;
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -754,7 +784,10 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = SqlCodeHtml.Blue("exists") + this.SubQuery.HtmlString;
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -839,7 +872,10 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = SqlCodeHtml.Blue("not exists") + this.SubQuery.HtmlString;
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -973,7 +1009,15 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					// Built as SqlString is, in the same rendering pass.
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = Expression.HtmlString + SqlCodeHtml.Blue(1, "in", 1);
+					if (this.InExpressions.Count == 1 && InExpressions[0].GetType() == typeof(SqlSelect))
+						html += InExpressions[0].HtmlString;
+					else
+						html += SqlCodeHtml.InRoundBrackets(string.Join(", ".Gray(), InExpressions.Select(e => e.HtmlString)));
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion
@@ -1093,7 +1137,15 @@ namespace DBOMSqlSharp
 			{
 				get
 				{
-					return "";
+					// Built as SqlString is, in the same rendering pass.
+					OnSqlStringIn(this, EventArgs.Empty);
+					string html = Expression.HtmlString + SqlCodeHtml.Blue(1, "not in", 1);
+					if (this.InExpressions.Count == 1 && InExpressions[0].GetType() == typeof(SqlSelect))
+						html += InExpressions[0].HtmlString;
+					else
+						html += SqlCodeHtml.InRoundBrackets(string.Join(", ".Gray(), InExpressions.Select(e => e.HtmlString)));
+					OnSqlStringOut(this, EventArgs.Empty);
+					return html;
 				}
 			}
 			#endregion

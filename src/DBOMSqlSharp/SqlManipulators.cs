@@ -61,10 +61,7 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get
-            {
-                return "";
-            }
+            get { return SqlCodeHtml.Blue("default"); }
         }
 
         #endregion Overrides
@@ -721,10 +718,7 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get
-            {
-                return "";
-            }
+            get { return SqlCodeHtml.Blue("deleted") + ".".Gray() + SqlCodeHtml.InsertColumn(Column); }
         }
 
         #endregion Overrides
@@ -799,10 +793,7 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get
-            {
-                return "";
-            }
+            get { return SqlCodeHtml.Blue("inserted") + ".".Gray() + SqlCodeHtml.InsertColumn(Column); }
         }
 
         #endregion Overrides
@@ -929,7 +920,16 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return "";
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = "";
+                foreach (Parameter column in Columns)
+                {
+                    if (html.Length != 0) html += ",".Gray() + HtmlCode.br();
+                    html += column.HtmlString;
+                }
+                html = SqlCodeHtml.Blue("output") + HtmlCode.Tab_After_br(HtmlCode.br() + html);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
 
@@ -1038,10 +1038,7 @@ namespace DBOMSqlSharp
 
             public override string HtmlString
             {
-                get
-                {
-                    return "";
-                }
+                get { return SqlObject.HtmlString; }
             }
 
             #endregion Overrides

@@ -193,7 +193,25 @@ namespace DBOMSqlSharp
                 return str;
             }
         }
-        public override string HtmlString { get { return ""; } }
+        public override string HtmlString
+        {
+            get
+            {
+                // Built as SqlString is, in the same rendering pass.
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = "";
+                for (int i = 0; i < Columns.Count; i++)
+                {
+                    if (html.Length != 0) html += ",".Gray();
+                    html += HtmlCode.Tab_After_br(HtmlCode.br() + Columns[i].HtmlString);
+                    if (OrderTypes[i].SqlString() != "")
+                        html += SqlCodeHtml.Blue(1, OrderTypes[i].SqlString());
+                }
+                html = SqlCodeHtml.orderby() + html;
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
+        }
         /// <summary>
         /// Stores a sql function or a sql column in it to provide order by with those.
         /// </summary>
@@ -294,7 +312,7 @@ namespace DBOMSqlSharp
             /// </summary>
             public override SqlTreeNode SqlNode { get { SqlTreeNode node = SqlObject.SqlNode; return node; } }
             public override string SqlString { get { string str = SqlObject.SqlString; return str; } }
-            public override string HtmlString { get { return ""; } }
+            public override string HtmlString { get { return SqlObject.HtmlString; } }
         }
     }
 }

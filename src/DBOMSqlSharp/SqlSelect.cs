@@ -429,9 +429,30 @@ namespace DBOMSqlSharp
         {
             get
             {
-                StringBuilder builder = new StringBuilder();
-
-                return builder.ToString();
+                // Built as SqlString is, in the same rendering pass, with the HTML of each part.
+                this.OnSqlStringIn(this, EventArgs.Empty);
+                bool isRoot = object.ReferenceEquals(this, BaseSqlObject.ExecutionRoot);
+                string cte = "";
+                if (isRoot)
+                {
+                    ISqlFrom c = this.DataSources(true, typeof(SqlCte)).FirstOrDefault();
+                    if (c != null)
+                        cte = c.HtmlString + HtmlCode.br();
+                }
+                string distinct = this.Distinct ? " " + SqlCodeHtml.distinct() : "";
+                string top = this.Top == null ? "" : " " + this.Top.HtmlString;
+                string selectColumn = this.SelectColumn == null ? "" : HtmlCode.Tab_After_br(HtmlCode.br() + this.SelectColumn.HtmlString);
+                string from = this.From == null ? "" : HtmlCode.br() + this.From.HtmlString;
+                string where = this.Where == null ? "" : HtmlCode.br() + this.Where.HtmlString;
+                string groupBy = this.GroupBy == null ? "" : HtmlCode.br() + this.GroupBy.HtmlString;
+                string having = this.Having == null ? "" : HtmlCode.br() + this.Having.HtmlString;
+                string orderBy = this.OrderBy == null ? "" : HtmlCode.br() + this.OrderBy.HtmlString;
+                string html = cte + SqlCodeHtml.select() + distinct + top + selectColumn + from + where + groupBy + having + orderBy;
+                var parentScope = BaseSqlObject.ExecutionScopes.Count < 2 ? null : BaseSqlObject.ExecutionScopes[BaseSqlObject.ExecutionScopes.Count - 2];
+                if (!isRoot && !(parentScope is SqlSet) && !(parentScope is SqlCte) && !(parentScope is SqlInsert))
+                    html = SqlCodeHtml.InRoundBracketsLine(html);
+                this.OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
 

@@ -105,7 +105,15 @@ namespace DBOMSqlSharp
 					return s;
 				}
 			}
-			public override string HtmlString { get { return ""; } }
+			public override string HtmlString
+			{
+				get
+				{
+					string html = SqlObject.HtmlString;
+					if (SqlObject is SqlSelect query && query.AliasName != null) html += SqlCodeHtml.Blue(1, "as", 1) + SqlCodeHtml.Black(SqlCode.Alias(query.AliasName));
+					return html;
+				}
+			}
 			#endregion
 
 			public override object Clone()
@@ -184,7 +192,21 @@ namespace DBOMSqlSharp
 				return s;
 			}
 		}
-		public override string HtmlString { get { return ""; } }
+		public override string HtmlString
+		{
+			get
+			{
+				OnSqlStringIn(this, EventArgs.Empty);
+				string html = "";
+				foreach (Parameter column in Columns)
+				{
+					if (html.Length != 0) html += ",".Gray() + HtmlCode.br();
+					html += column.HtmlString;
+				}
+				OnSqlStringOut(this, EventArgs.Empty);
+				return html;
+			}
+		}
 		#endregion
 	}
 }

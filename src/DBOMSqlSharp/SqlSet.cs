@@ -282,7 +282,34 @@ namespace DBOMSqlSharp
         }
         public override string HtmlString
         {
-            get { return ""; }
+            get
+            {
+                // Built as SqlString is, in the same rendering pass, with the HTML of each query.
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = "";
+                bool executionRoot = ReferenceEquals(this, ExecutionRoot);
+                for (int i = 0; i < Queries.Count; i++)
+                {
+                    if (i != 0) html += HtmlCode.br() + SqlCodeHtml.Blue(Operator) + HtmlCode.br();
+                    string html_i = Queries[i].HtmlString;
+                    bool lineInParenthesis = false;
+                    if (Queries[i].GetType().IsSubclassOf(typeof(SqlSet)))
+                    {
+                        if (i == 0) lineInParenthesis = RequiresParentheses_PreviousSet((SqlSet)Queries[i]);
+                        else lineInParenthesis = RequiresParentheses_NextSet((SqlSet)Queries[i]);
+                    }
+                    if (lineInParenthesis) html_i = SqlCodeHtml.InRoundBracketsLine(html_i);
+                    html += html_i;
+                }
+                ISqlScope parent = ExecutionScopes.Count < 2 ? null : ExecutionScopes[ExecutionScopes.Count - 2];
+                if (!executionRoot &&
+                    !(parent is SqlSet) &&
+                    !(parent is SqlCte) &&
+                    !(parent is SqlInsert)) html = SqlCodeHtml.InRoundBracketsLine(html);
+                html += object.ReferenceEquals(OrderBy, null) ? "" : HtmlCode.br() + OrderBy.HtmlString;
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
         }
 
         #endregion

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace DBOMSqlSharp
 {
@@ -162,7 +163,8 @@ namespace DBOMSqlSharp
         {
             get
             {
-                throw new NotImplementedException();
+                // The name that SqlString gives, with its "as" as a keyword.
+                return string.Join(SqlCodeHtml.Blue(1, "as", 1), SqlString.Split(new string[] { " as " }, StringSplitOptions.None).Select(name => SqlCodeHtml.Black(name)));
             }
         }
         

@@ -83,7 +83,10 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return "";
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = SqlCodeHtml.Blue("top") + SqlCodeHtml.InRoundBrackets(this.Value.HtmlString);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
 

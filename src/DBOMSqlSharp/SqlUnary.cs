@@ -94,7 +94,9 @@ namespace DBOMSqlSharp
         {
             get
             {
-                string res =  "";
+                OnSqlStringIn(this, EventArgs.Empty);
+                string res = SqlCodeHtml.Operator(this.Operator) + this.Expression.HtmlString;
+                OnSqlStringOut(this, EventArgs.Empty);
                 return res;
             }
         }

@@ -299,7 +299,26 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get { return ""; }
+            get
+            {
+                // Built as SqlString is, in the same rendering pass.
+                OnSqlStringIn(this, EventArgs.Empty);
+                var isExecuteRoot = this == ExecutionRoot;
+                string with = "";
+                if (isExecuteRoot)
+                {
+                    var withexpr = (From == null ? null : From.DataSources(true, new Type[] { typeof(SqlCte) }).FirstOrDefault());
+                    if (withexpr != null) with = withexpr.HtmlString + HtmlCode.br();
+                }
+                string top = Top == null ? "" : " " + Top.HtmlString;
+                string table = Table.HtmlString + HtmlCode.br() + UpdateSet.HtmlString;
+                var output = Output == null ? "" : HtmlCode.br() + Output.HtmlString;
+                var from = From == null ? "" : HtmlCode.br() + From.HtmlString;
+                var where = Where == null ? "" : HtmlCode.br() + Where.HtmlString;
+                table = with + SqlCodeHtml.update() + top + " " + table + output + from + where;
+                OnSqlStringOut(this, EventArgs.Empty);
+                return table;
+            }
         }
     }
 }

@@ -197,7 +197,18 @@ namespace DBOMSqlSharp
 
         public override string HtmlString
         {
-            get { return ""; }
+            get
+            {
+                OnSqlStringIn(this, EventArgs.Empty);
+                var html = SqlCodeHtml.set() + HtmlCode.br();
+                for (int i = 0; i < Columns.Count; i++)
+                {
+                    if (i != 0) html += ",".Gray() + HtmlCode.br();
+                    html += HtmlCode.Tab() + SqlCodeHtml.InsertColumn(Columns[i]) + " " + "=".Gray() + " " + HtmlCode.Tab_After_br(Values[i].HtmlString);
+                }
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
         }
         #endregion Overides
 
@@ -342,7 +353,7 @@ namespace DBOMSqlSharp
 
             public override string HtmlString
             {
-                get { return ""; }
+                get { return SqlObject.HtmlString; }
             }
         }
 

@@ -154,7 +154,11 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return "";
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = this.Not ? SqlCodeHtml.Blue(0, "not", 1) : "";
+                html += this.Left.HtmlString + " " + SqlCodeHtml.Operator(MatchOperator) + " " + this.Right.HtmlString;
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
     }
@@ -269,7 +273,10 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return "";
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = this.Left.HtmlString + SqlCodeHtml.Blue(1, "is null");
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
     }
@@ -326,7 +333,10 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return "";
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = this.Left.HtmlString + SqlCodeHtml.Blue(1, "is not null");
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
             }
         }
     }

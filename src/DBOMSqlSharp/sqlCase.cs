@@ -112,7 +112,10 @@ namespace DBOMSqlSharp
             {
                 get
                 {
-                    return "";
+                    OnSqlStringIn(this, EventArgs.Empty);
+                    string result = SqlCodeHtml.Blue(0, "when", 1) + Value.HtmlString;
+                    OnSqlStringOut(this, EventArgs.Empty);
+                    return result;
                 }
             }
         }
@@ -196,7 +199,10 @@ namespace DBOMSqlSharp
             {
                 get
                 {
-                    return "";
+                    OnSqlStringIn(this, EventArgs.Empty);
+                    string result = SqlCodeHtml.Blue(0, "then", 1) + Value.HtmlString;
+                    OnSqlStringOut(this, EventArgs.Empty);
+                    return result;
                 }
             }
         }
@@ -280,7 +286,10 @@ namespace DBOMSqlSharp
             {
                 get
                 {
-                    return "";
+                    OnSqlStringIn(this, EventArgs.Empty);
+                    string result = SqlCodeHtml.Blue(0, "else", 1) + Value.HtmlString;
+                    OnSqlStringOut(this, EventArgs.Empty);
+                    return result;
                 }
             }
         }
@@ -596,7 +605,18 @@ namespace DBOMSqlSharp
         {
             get
             {
-                return "";
+                // Built as SqlString is, in the same rendering pass.
+                OnSqlStringIn(this, EventArgs.Empty);
+                string result = SqlCodeHtml.Blue("case");
+                if (Expressions.Count == 1)
+                    result += " " + Expressions[0].HtmlString;
+                for (int i = 0; i < Whens.Count; i++)
+                    result += HtmlCode.br() + HtmlCode.Tab() + HtmlCode.Tab_After_br(Whens[i].HtmlString, 2) + " " + HtmlCode.Tab_After_br(Thens[i].HtmlString, 2);
+                if (!object.ReferenceEquals(ElseValue, null))
+                    result += HtmlCode.br() + HtmlCode.Tab() + ElseValue.HtmlString;
+                result += HtmlCode.br() + SqlCodeHtml.Blue("end");
+                OnSqlStringOut(this, EventArgs.Empty);
+                return result;
             }
         }
     }

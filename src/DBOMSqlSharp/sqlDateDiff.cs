@@ -47,5 +47,16 @@ namespace DBOMSqlSharp
                 return result;
             }
         }
+
+        public override string HtmlString
+        {
+            get
+            {
+                OnSqlStringIn(this, EventArgs.Empty);
+                string html = FunctionNameHtml + SqlCodeHtml.InRoundBrackets(SqlCodeHtml.Black(DatePart.SqlString()) + ", ".Gray() + Expressions[0].HtmlString + ", ".Gray() + Expressions[1].HtmlString);
+                OnSqlStringOut(this, EventArgs.Empty);
+                return html;
+            }
+        }
     }
 }

@@ -30,6 +30,7 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
        private void ClearValues()
         {
             this.rtbSqlString.Text = "";
+            this.wbbSqlStringHtml.DocumentText = "";
             this.trvExecution.Nodes.Clear();
         }
 

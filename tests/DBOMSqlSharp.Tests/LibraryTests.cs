@@ -1,4 +1,7 @@
+using System.Collections.Generic;
 using System.Linq;
+using System.Net;
+using System.Text.RegularExpressions;
 using DBOMSqlSharp;
 using Xunit;
 using AdventureWorks2008R2 = MIRAVEL.AdventureWorks2008R2;
@@ -7,6 +10,64 @@ namespace DBOMSqlSharp.Tests
 {
     public class LibraryTests
     {
+        /// <summary>
+        /// The text that HTML shows: tags taken out, &lt;br /&gt; as a line break, &amp;nbsp; as a space.
+        /// </summary>
+        internal static string Text(string html)
+        {
+            return WebUtility.HtmlDecode(Regex.Replace(html.Replace("<br />", "\n"), "<[^>]*>", "")).Replace('\u00A0', ' ');
+        }
+
+        /// <summary>
+        /// SqlString as the HTML should read: tabs as four spaces and each parameter's value in place
+        /// of its name.
+        /// </summary>
+        internal static string SqlWithValues(BaseSqlObject statement)
+        {
+            string sql = statement.SqlString.Replace("\t", "    ");
+            foreach (var parameter in (statement.SqlParameters ?? new List<System.Data.SqlClient.SqlParameter>()).OrderByDescending(p => p.ParameterName.Length))
+                sql = sql.Replace("@" + parameter.ParameterName, Text(SqlCodeHtml.Variable(parameter.Value)));
+            return sql;
+        }
+
+        [Fact]
+        public void HtmlReadsAsTheSqlWithItsValues()
+        {
+            var p = new AdventureWorks2008R2.Production.Product();
+            var s = new AdventureWorks2008R2.Production.ProductSubcategory();
+            var select = Sql.Select(Sql.SelectColumn(s.Name, Sql.Count() | "Products"), Sql.From(p, Sql.InnerJoin(s, p.ProductSubcategoryID == s.ProductSubcategoryID)),
+                p.ListPrice >= 1000 & p.Color == "Red", Sql.GroupBy(s.Name), Sql.OrderBy(s.Name, OrderByType.Desc));
+            string sql = select.SqlString;
+
+            Assert.Equal(SqlWithValues(select), Text(select.HtmlString));
+            Assert.Contains("inner join", sql);
+            Assert.Contains(">= 1000", Text(select.HtmlString));
+            Assert.Contains("'Red'", Text(select.HtmlString));
+        }
+
+        [Theory]
+        [InlineData("union")]
+        [InlineData("cte")]
+        [InlineData("update output")]
+        [InlineData("insert")]
+        public void HtmlOfEachKindOfStatementReadsAsItsSql(string kind)
+        {
+            var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+            var two = new AdventureWorks2008R2.dbo.EmployeeTwo();
+            var e = new AdventureWorks2008R2.HumanResources.Employee();
+            var t2 = new AdventureWorks2008R2.dbo.Table2();
+            var cte = Sql.Cte("Names", Sql.Select(one.LastName, one, one.LastName != "Smith"), "LastName");
+            BaseSqlObject statement =
+                kind == "union" ? Sql.Except(Sql.Select(one.LastName, one), Sql.Union(Sql.Select(two.LastName, two), Sql.Select(Sql.SelectColumn("Doe")))) :
+                kind == "cte" ? Sql.Select(cte.All, cte, Sql.In(cte["LastName"], "Smith", "Doe")) :
+                kind == "update output" ? Sql.Update(e, Sql.Set(e.VacationHours, e.VacationHours * 1.25), Sql.Output(Sql.Inserted(e.BusinessEntityID), Sql.Deleted(e.VacationHours) | "Old"), e.BusinessEntityID < 10).SetTop(5) :
+                (BaseSqlObject)Sql.Insert(t2, Sql.InsertColumn(t2.ColA, t2.ColB), Sql.InsertValue(7, 1.5), Sql.InsertValue(8, 2.5));
+            string expected = SqlWithValues(statement);
+
+            Assert.Equal(expected, Text(statement.HtmlString));
+            Assert.DoesNotContain("@", expected);
+        }
+
         [Fact]
         public void SelectWithLiteralInWhereRendersParameter()
         {

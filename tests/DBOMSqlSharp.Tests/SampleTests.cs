@@ -44,6 +44,8 @@ namespace DBOMSqlSharp.Tests
                     Assert.True(text.Contains(kind), name + ":\n" + text);
                     Assert.DoesNotContain("Exception occured", text);
                     Assert.NotEmpty(FormTests.Field<TreeView>(form, "trvExecution").Nodes);
+                    // The statement that the sample wrote: its HTML reads as its SQL.
+                    Assert.Equal(LibraryTests.SqlWithValues(DBOMSqlSharp.BaseSqlObject.ExecutionRoot), LibraryTests.Text(DBOMSqlSharp.BaseSqlObject.ExecutionRoot.HtmlString));
                 }
             }
         }
