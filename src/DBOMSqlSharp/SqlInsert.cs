@@ -109,7 +109,7 @@ namespace DBOMSqlSharp
                     if (html.Length != 0) html += ",".Gray() + HtmlCode.br();
                     html += SqlCodeHtml.InsertColumn(c);
                 }
-                html = "(".Gray() + HtmlCode.Tab_After_br(HtmlCode.br() + html) + HtmlCode.br() + ")".Gray();
+                html = SqlCodeHtml.InRoundBracketsLine(html);
                 OnSqlStringOut(this, new EventArgs());
                 return html;
             }

@@ -37,12 +37,12 @@ namespace DBOMSqlSharp.Tests
             var s = new AdventureWorks2008R2.Production.ProductSubcategory();
             var select = Sql.Select(Sql.SelectColumn(s.Name, Sql.Count() | "Products"), Sql.From(p, Sql.InnerJoin(s, p.ProductSubcategoryID == s.ProductSubcategoryID)),
                 p.ListPrice >= 1000 & p.Color == "Red", Sql.GroupBy(s.Name), Sql.OrderBy(s.Name, OrderByType.Desc));
-            string sql = select.SqlString;
+            string text = Text(select.HtmlString);
 
-            Assert.Equal(SqlWithValues(select), Text(select.HtmlString));
-            Assert.Contains("inner join", sql);
-            Assert.Contains(">= 1000", Text(select.HtmlString));
-            Assert.Contains("'Red'", Text(select.HtmlString));
+            Assert.Equal(SqlWithValues(select), text);
+            Assert.Contains("inner join", select.SqlString);
+            Assert.Contains(">= 1000", text);
+            Assert.Contains("'Red'", text);
         }
 
         [Theory]
