@@ -114,7 +114,7 @@ namespace DBOMSqlSharp
         #region Controller
         /// <summary>
         /// The counter is static, so every SqlInt in the process shares it. The constructor raises
-        /// it and the finalizer lowers it.
+        /// it and nothing lowers it, so no two values in the process get the same name.
         /// </summary>
         static int ParametersAdded = 0;
         long value;
@@ -130,14 +130,6 @@ namespace DBOMSqlSharp
         public SqlInt(long value) : this()
         {
             this.value = value;
-        }
-        /// <summary>
-        /// Runs only when the garbage collector finalizes the instance, not when a query finishes
-        /// with it.
-        /// </summary>
-        ~SqlInt()
-        {
-            ParametersAdded--;
         }
 
         public override Object Clone()
@@ -201,10 +193,6 @@ namespace DBOMSqlSharp
         {
             this.value = value;
         }
-        ~SqlDouble()
-        {
-            ParametersAdded--;
-        }
 
         public override Object Clone()
         {
@@ -262,10 +250,6 @@ namespace DBOMSqlSharp
         {
             this.value = value;
         }
-        ~SqlDate()
-        {
-            ParametersAdded--;
-        }
 
         public override Object Clone()
         {
@@ -320,10 +304,6 @@ namespace DBOMSqlSharp
         public SqlString(String value) : this()
         {
             this.value = value;
-        }
-        ~SqlString()
-        {
-            ParametersAdded--;
         }
 
         public override Object Clone()

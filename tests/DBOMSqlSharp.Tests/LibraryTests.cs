@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Net;
@@ -79,6 +80,24 @@ namespace DBOMSqlSharp.Tests
             Assert.Equal(100L, parameter.Value);
             Assert.Matches("^Int[0-9]+$", parameter.ParameterName);
             Assert.EndsWith("where\n\tp.ProductID >= @" + parameter.ParameterName, select.SqlString);
+        }
+
+        [Fact]
+        public void ValuesOfOneStatementKeepDistinctNamesWhenAnEarlierValueIsFinalized()
+        {
+            var p = new AdventureWorks2008R2.Person.Person();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            new Action(() => Sql.Select(p.All, p, p.LastName == "Doe"))();
+            var first = p.LastName == "Smith";
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            var select = Sql.Select(p.All, p, first & p.FirstName == "Ken");
+            var names = select.SqlParameters.Select(parameter => "@" + parameter.ParameterName).ToArray();
+
+            Assert.Equal(2, names.Distinct().Count());
+            foreach (string name in names)
+                Assert.Single(Regex.Matches(select.SqlString, name + @"\b").Cast<Match>());
         }
 
         [Fact]
