@@ -36,10 +36,11 @@ namespace DBOMSqlSharp
 		#region IEquatable
 		/// <summary>
 		/// Equality here only checks that the runtime types match; a different type throws instead
-		/// of returning false.
+		/// of returning false, and null is never equal.
 		/// </summary>
 		public virtual bool Equals(BaseSqlObject other)
 		{
+			if (ReferenceEquals(other, null)) return false;
 			if (this.GetType() != other.GetType())
 				throw new ParameterNotCompatibleException(this.GetType().Name + " and " + other.GetType().Name + " are not compatible for the process");
 
@@ -114,7 +115,8 @@ namespace DBOMSqlSharp
 				{
 					if (parameters == null)
 						parameters = new List<SqlParameter>();
-					parameters.AddRange(objectParameters);
+					// A value or CTE met twice in one statement gives its parameters once.
+					parameters.AddRange(objectParameters.Where(p => !parameters.Any(q => q.ParameterName == p.ParameterName)).ToList());
 				}
 			}
 
@@ -133,7 +135,7 @@ namespace DBOMSqlSharp
 			{
 				if (parameters == null)
 					parameters = new List<SqlParameter>();
-				parameters.AddRange(objectParameters);
+				parameters.AddRange(objectParameters.Where(p => !parameters.Any(q => q.ParameterName == p.ParameterName)).ToList());
 			}
 
 			return parameters;

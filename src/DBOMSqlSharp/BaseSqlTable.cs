@@ -236,9 +236,8 @@ namespace DBOMSqlSharp
 						}
 					}
 
-					// Cached after the first read, so later passes reuse this alias even after
-					// AliasNames is reset.
-					this.aliasName = BaseSqlObject.AliasNames[this.InstanceName];
+					// Not cached: each pass assigns the alias afresh once AliasNames is reset.
+					return BaseSqlObject.AliasNames[this.InstanceName];
 				}
 				return this.aliasName;
 			}
@@ -258,8 +257,8 @@ namespace DBOMSqlSharp
 		}
 
 		/// <summary>
-		/// Collects every public property whose value derives from BaseSqlColumn; a property that
-		/// returns null would throw here.
+		/// Collects every public property whose value derives from BaseSqlColumn; the getters of
+		/// other properties are not run.
 		/// </summary>
 		public IEnumerable<BaseSqlColumn> Columns
 		{
@@ -269,8 +268,10 @@ namespace DBOMSqlSharp
 				object o;
 				foreach (PropertyInfo p in this.GetType().GetProperties())
 				{
-					pi = p; o = pi.GetValue(this, null);
-					if (o.GetType().IsSubclassOf(typeof(BaseSqlColumn)))
+					pi = p;
+					if (!typeof(BaseSqlColumn).IsAssignableFrom(pi.PropertyType)) continue;
+					o = pi.GetValue(this, null);
+					if (o != null && o.GetType().IsSubclassOf(typeof(BaseSqlColumn)))
 					{
 						yield return (BaseSqlColumn)o;
 					}

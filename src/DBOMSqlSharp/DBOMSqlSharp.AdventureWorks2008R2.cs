@@ -79,11 +79,11 @@ namespace DBOMSqlSharp
         }
 
         /// <summary>
-        /// Any comparison with a SqlNull returns true, whatever the other object is.
+        /// Every SqlNull equals another; other objects are compared as in the base.
         /// </summary>
         public override bool Equals(BaseSqlObject other)
         {
-            return true;
+            return base.Equals(other);
         }
         #endregion
 
@@ -392,7 +392,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
         {
             InstanceCount++;
             // Each instance gets a distinct alias built from schema, name and a per-class counter.
-            // For example, the second live instance is "Person_BusinessEntityAddress_2".
+            // For example, the second instance is "Person_BusinessEntityAddress_2".
             this.instanceName = this.schema_name + "_" + this.name + "_" + InstanceCount.ToString();
             // The column arguments are the owner, null, the name, the size in bytes, the
             // precision, the collation and flags. For example, 4 and 10 match an int column, 16
@@ -410,13 +410,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
         /// </summary>
         public BusinessEntityAddress(int? id) : this() { }
         static int InstanceCount = 0;
-        /// <summary>
-        /// Lowers the alias counter only when the garbage collector finalizes the instance.
-        /// </summary>
-        ~BusinessEntityAddress()
-        {
-            InstanceCount--;
-        }
     }
 }
 namespace MIRAVEL.AdventureWorks2008R2.HumanResources
@@ -561,10 +554,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
         /// </summary>
         public Employee(int? id) : this() { }
         static int InstanceCount=0;
-        ~Employee()
-        {
-            InstanceCount--;
-        }
     }
 }
 namespace MIRAVEL.AdventureWorks2008R2.dbo
@@ -612,10 +601,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
         /// </summary>
         public EmployeeTwo(int? id) : this() { }
         static int InstanceCount=0;
-        ~EmployeeTwo()
-        {
-            InstanceCount--;
-        }
     }
 }
 namespace MIRAVEL.AdventureWorks2008R2.dbo
@@ -687,10 +672,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
             _BusinessEntityType = new SqlColumn<String>(this, null, "BusinessEntityType",100, 0, "Latin1_General_100_CS_AS",false, true, false, false);
         }
         static int InstanceCount=0;
-        ~ufnGetContactInformation()
-        {
-            InstanceCount--;
-        }
     }
 }
 namespace MIRAVEL.AdventureWorks2008R2.Sales
@@ -772,10 +753,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// </summary>
         public Customer(int? id) : this() { }
         static private int InstanceCount=0;
-        ~Customer()
-        {
-            InstanceCount--;
-        }
     }
 }
 namespace MIRAVEL.AdventureWorks2008R2.Production
@@ -876,9 +853,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// </summary>
         public WorkOrder(int? id) : this() { }
         static private int InstanceCount=0;
-        ~WorkOrder()
-        {
-            InstanceCount--;
-        }
     }
 }

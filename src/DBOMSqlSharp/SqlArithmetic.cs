@@ -72,15 +72,15 @@ namespace DBOMSqlSharp
             {
                 OnSqlStringIn(this, EventArgs.Empty);
                 string temp = Left.SqlString;
-                // A sum under a product or quotient needs brackets on the left: (a + b) * c, not a
-                // + b * c.
-                if (TypeIn(typeof(SqlMultiply), typeof(SqlDivide)) && Left.TypeIn(typeof(SqlAdd), typeof(SqlSubtract)))
+                // A sum under a product, quotient or modulo needs brackets on the left: (a + b) * c,
+                // not a + b * c.
+                if (TypeIn(typeof(SqlMultiply), typeof(SqlDivide), typeof(SqlModulo)) && Left.TypeIn(typeof(SqlAdd), typeof(SqlSubtract)))
                     temp = temp.InRoundBrackets();
                 string temp1 = Right.SqlString;
                 // Right operands need brackets when the operator does not distribute: a - (b + c),
-                // a * (b - c), a / (b * c), a / (b / c). Plus, for example, leaves a + b - c bare
-                // because the value is the same.
-                if ((GetType() == typeof(SqlSubtract) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlMultiply) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlDivide) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlMultiply), typeof(SqlDivide))))
+                // a * (b - c), a * (b % c), a / (b * c), a / (b / c), a % (b + c). Plus, for
+                // example, leaves a + b - c bare because the value is the same.
+                if ((GetType() == typeof(SqlSubtract) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlMultiply) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlDivide), typeof(SqlModulo))) || (TypeIn(typeof(SqlDivide), typeof(SqlModulo)) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlMultiply), typeof(SqlDivide), typeof(SqlModulo))))
                     temp1 = temp1.InRoundBrackets();
 
                 string str = temp + " " + Operator + " " + temp1;
@@ -95,10 +95,10 @@ namespace DBOMSqlSharp
                 // Built as SqlString is, with the same brackets.
                 OnSqlStringIn(this, EventArgs.Empty);
                 string left = Left.HtmlString;
-                if (TypeIn(typeof(SqlMultiply), typeof(SqlDivide)) && Left.TypeIn(typeof(SqlAdd), typeof(SqlSubtract)))
+                if (TypeIn(typeof(SqlMultiply), typeof(SqlDivide), typeof(SqlModulo)) && Left.TypeIn(typeof(SqlAdd), typeof(SqlSubtract)))
                     left = SqlCodeHtml.InRoundBrackets(left);
                 string right = Right.HtmlString;
-                if ((GetType() == typeof(SqlSubtract) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlMultiply) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlDivide) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlMultiply), typeof(SqlDivide))))
+                if ((GetType() == typeof(SqlSubtract) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlMultiply) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlDivide), typeof(SqlModulo))) || (TypeIn(typeof(SqlDivide), typeof(SqlModulo)) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlMultiply), typeof(SqlDivide), typeof(SqlModulo))))
                     right = SqlCodeHtml.InRoundBrackets(right);
                 string html = left + " " + SqlCodeHtml.Operator(Operator) + " " + right;
                 OnSqlStringOut(this, EventArgs.Empty);

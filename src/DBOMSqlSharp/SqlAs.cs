@@ -32,9 +32,8 @@ namespace DBOMSqlSharp
         {
             bool result = base.Equals(other);
             SqlAs sqlObject = (SqlAs)other;
-            // Only the expression is compared, so two aliases of the same expression with
-            // different names count as equal.
-            return result && SqlComparer.EqualObjects(this.Expression, sqlObject.Expression);
+            // The expression and the alias name are compared.
+            return result && SqlComparer.EqualObjects(this.Expression, sqlObject.Expression) && this.AsValue == sqlObject.AsValue;
         }
 
         public SqlExpression Expression

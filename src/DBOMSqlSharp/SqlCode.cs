@@ -25,9 +25,7 @@ namespace DBOMSqlSharp
             // These names are bracketed even though they fit the identifier pattern; the check is
             // case-sensitive, so "select" in lower case is not bracketed.
             List<string> keywords = new List<string>() { "Select", "Group", "Update" };
-            // The '|' characters sit inside the character classes, so a name holding '|' also
-            // counts as a plain identifier and is left unbracketed.
-            Regex identifier = new Regex(@"^[a-z|A-Z|_][a-z|A-Z|0-9|_]*$");
+            Regex identifier = new Regex(@"^[a-zA-Z_][a-zA-Z0-9_]*$");
             // A name that starts with a digit or holds a space or symbol is wrapped, e.g. "Unit
             // Price" becomes "[Unit Price]"; an empty name fails the pattern and gives "[]".
             if (!identifier.IsMatch(columnName) || keywords.Contains(columnName))

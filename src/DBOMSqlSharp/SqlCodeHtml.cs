@@ -148,8 +148,8 @@ namespace DBOMSqlSharp
                 // turned into "1.5" so the text reads as Sql.
                 string str = Convert.ToString((double)o).Replace(',', '.');
                 // A whole double such as 2 gets ".0" added, giving "2.0", so it still reads as a
-                // decimal literal.
-                if (!str.Contains('.'))
+                // decimal literal; one in exponent notation such as 1E+20 is left as it is.
+                if (!str.Contains('.') && !str.Contains('E'))
                     return Black(str + ".0");
                 else
                     return Black(str);
@@ -159,17 +159,24 @@ namespace DBOMSqlSharp
                 string str = Convert.ToString((float)o).Replace(',', '.');
                 // A whole float gets only a trailing dot, e.g. 2 becomes "2.", unlike a double
                 // which becomes "2.0".
-                if (!str.Contains('.'))
+                if (!str.Contains('.') && !str.Contains('E'))
                     return Black(str + '.');
                 else
                     return Black(str);
             }
+            else if (o is decimal)
+                return Black(Convert.ToString((decimal)o, System.Globalization.CultureInfo.InvariantCulture));
+            else if (o is sbyte)
+                return Black(Convert.ToString((sbyte)o));
+            else if (o is bool)
+                return Black((bool)o ? "1" : "0");
+            // A quote inside a text is doubled, as Sql writes it, and the text is HTML-encoded.
             else if (o is char)
-                return Red("'" + Convert.ToString((char)o) + "'");
+                return Red("'" + System.Net.WebUtility.HtmlEncode(Convert.ToString((char)o).Replace("'", "''")) + "'");
             else if (o is string)
-                return Red("'" + Convert.ToString((string)o) + "'");
+                return Red("'" + System.Net.WebUtility.HtmlEncode(Convert.ToString((string)o).Replace("'", "''")) + "'");
             else if (o is DateTime)
-                return Red("'" + Convert.ToString((DateTime)o) + "'");
+                return Red("'" + ((DateTime)o).ToString("yyyy-MM-ddTHH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture) + "'");
             else return null;
         }
         #region Usage

@@ -7,10 +7,10 @@ namespace DBOMSqlSharp
     {
         public static bool EqualObjects(BaseSqlObject sqlObject1, BaseSqlObject sqlObject2)
         {
-            // Two nulls are equal; a null first argument against a non-null second is not.
+            // Two nulls are equal; a null against a non-null is not.
             if (sqlObject1 == null && sqlObject2 == null)
                 return true;
-            else if (sqlObject1 == null)
+            else if (sqlObject1 == null || sqlObject2 == null)
                 return false;
 
             return sqlObject1.Equals(sqlObject2);

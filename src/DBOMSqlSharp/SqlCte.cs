@@ -18,8 +18,8 @@ namespace DBOMSqlSharp
 
     {
         /// <summary>
-        /// Set by the first read of SqlParameters, so later reads return null and the subquery's
-        /// parameters are handed out only once.
+        /// Set while SqlParameters is being read, so a read from inside the subquery of a recursive
+        /// CTE returns null and the subquery's parameters are handed out once per read.
         /// </summary>
         bool sqlParametersExecuted = false;
         private string cteName;
@@ -190,10 +190,12 @@ namespace DBOMSqlSharp
         {
             get
             {
-                // A second read returns null, not an empty list, so callers must handle null.
+                // A recursive CTE reaches itself again through its subquery; that inner read gives
+                // null, so callers must handle null. The flag is cleared again for the next read.
                 if (sqlParametersExecuted) return null;
                 sqlParametersExecuted = true;
-                return SqlParametersOf(this.SubQuery);
+                try { return SqlParametersOf(this.SubQuery); }
+                finally { sqlParametersExecuted = false; }
             }
         }
         public override SqlTreeNode SqlNode

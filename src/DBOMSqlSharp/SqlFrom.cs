@@ -100,9 +100,8 @@ namespace DBOMSqlSharp
 		public void Add(params SqlJoin[] joins) { Joins.AddRange(joins); }
 		public SqlFrom AddJoin(params SqlJoin[] joins)
 		{
-			// MemberwiseClone shares the joins list with this object, so the added joins also
-			// appear on the original.
-			SqlFrom from = MemberwiseClone() as SqlFrom;
+			// Clone gives the copy its own joins list, so the original keeps its joins.
+			SqlFrom from = Clone() as SqlFrom;
 			from.Add(joins);
 			return from;
 		}

@@ -102,8 +102,10 @@ namespace DBOMSqlSharp
                 && SqlComparer.EqualObjects(this.Table, insert.Table)
                 && SqlComparer.EqualObjects(this.InsertColumn, insert.InsertColumn)
                 && ((object.ReferenceEquals(this.InsertValues, null) && object.ReferenceEquals(insert.InsertValues, null)) ||
-                    (!object.ReferenceEquals(this.InsertValues, null) && InsertValues.SequenceEqual(insert.InsertValues, new SqlComparer())))
-                && SqlComparer.EqualObjects(this.Select, insert.Select);
+                    (!object.ReferenceEquals(this.InsertValues, null) && !object.ReferenceEquals(insert.InsertValues, null) && InsertValues.SequenceEqual(insert.InsertValues, new SqlComparer())))
+                && SqlComparer.EqualObjects(this.Select, insert.Select)
+                && this.InsertDefaultValues == insert.InsertDefaultValues
+                && this.IdentityInsert == insert.IdentityInsert;
         }
         #region interface ISettings
             public string ConnectionString

@@ -576,6 +576,7 @@ namespace DBOMSqlSharp
 				{
 					OnSqlStringIn(this, EventArgs.Empty);
 					string ret = this.InputExpression.SqlString + " between " + this.BeginExpression.SqlString + " and " + this.EndExpression.SqlString;
+					if (this.Not) ret = "not " + ret;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return ret;
 				}
@@ -586,6 +587,7 @@ namespace DBOMSqlSharp
 				{
 					OnSqlStringIn(this, EventArgs.Empty);
 					string html = this.InputExpression.HtmlString + SqlCodeHtml.Blue(1, "between", 1) + this.BeginExpression.HtmlString + SqlCodeHtml.Blue(1, "and", 1) + this.EndExpression.HtmlString;
+					if (this.Not) html = SqlCodeHtml.Blue(0, "not", 1) + html;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return html;
 				}
@@ -685,6 +687,7 @@ namespace DBOMSqlSharp
 				{
 					OnSqlStringIn(this, EventArgs.Empty);
 					string ret = this.InputExpression.SqlString + " not between " + this.BeginExpression.SqlString + " and " + this.EndExpression.SqlString;
+					if (this.Not) ret = "not " + ret;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return ret;
 				}
@@ -695,6 +698,7 @@ namespace DBOMSqlSharp
 				{
 					OnSqlStringIn(this, EventArgs.Empty);
 					string html = this.InputExpression.HtmlString + SqlCodeHtml.Blue(1, "not between", 1) + this.BeginExpression.HtmlString + SqlCodeHtml.Blue(1, "and", 1) + this.EndExpression.HtmlString;
+					if (this.Not) html = SqlCodeHtml.Blue(0, "not", 1) + html;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return html;
 				}
@@ -776,6 +780,7 @@ namespace DBOMSqlSharp
 					// No space is added after exists, so the subquery's own text has to start with
 					// its bracket or a space for the result to parse.
 					string ret = "exists" + this.SubQuery.SqlString;
+					if (this.Not) ret = "not " + ret;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return ret;
 				}
@@ -786,6 +791,7 @@ namespace DBOMSqlSharp
 				{
 					OnSqlStringIn(this, EventArgs.Empty);
 					string html = SqlCodeHtml.Blue("exists") + this.SubQuery.HtmlString;
+					if (this.Not) html = SqlCodeHtml.Blue(0, "not", 1) + html;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return html;
 				}
@@ -864,6 +870,7 @@ namespace DBOMSqlSharp
 				{
 					OnSqlStringIn(this, EventArgs.Empty);
 					string ret = "not exists" + this.SubQuery.SqlString;
+					if (this.Not) ret = "not " + ret;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return ret;
 				}
@@ -874,6 +881,7 @@ namespace DBOMSqlSharp
 				{
 					OnSqlStringIn(this, EventArgs.Empty);
 					string html = SqlCodeHtml.Blue("not exists") + this.SubQuery.HtmlString;
+					if (this.Not) html = SqlCodeHtml.Blue(0, "not", 1) + html;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return html;
 				}
@@ -1001,6 +1009,7 @@ namespace DBOMSqlSharp
 						}
 						ret += ")";
 					}
+					if (this.Not) ret = "not " + ret;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return ret;
 				}
@@ -1016,6 +1025,7 @@ namespace DBOMSqlSharp
 						html += InExpressions[0].HtmlString;
 					else
 						html += SqlCodeHtml.InRoundBrackets(string.Join(", ".Gray(), InExpressions.Select(e => e.HtmlString)));
+					if (this.Not) html = SqlCodeHtml.Blue(0, "not", 1) + html;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return html;
 				}
@@ -1129,6 +1139,7 @@ namespace DBOMSqlSharp
 						}
 						ret += ")";
 					}
+					if (this.Not) ret = "not " + ret;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return ret;
 				}
@@ -1144,6 +1155,7 @@ namespace DBOMSqlSharp
 						html += InExpressions[0].HtmlString;
 					else
 						html += SqlCodeHtml.InRoundBrackets(string.Join(", ".Gray(), InExpressions.Select(e => e.HtmlString)));
+					if (this.Not) html = SqlCodeHtml.Blue(0, "not", 1) + html;
 					OnSqlStringOut(this, EventArgs.Empty);
 					return html;
 				}

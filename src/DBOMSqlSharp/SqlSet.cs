@@ -173,7 +173,7 @@ namespace DBOMSqlSharp
         }
         /// <summary>
         /// Decides whether a nested set in the first position needs parentheses: under union all or
-        /// intersect, a leading union or except is wrapped.
+        /// intersect, a leading union or except is wrapped, and under intersect a union all too.
         /// </summary>
         public bool RequiresParentheses_PreviousSet(SqlSet set)
         {
@@ -183,13 +183,15 @@ namespace DBOMSqlSharp
                 T == typeof(SqlIntersect)) &&
                     (O == typeof(SqlUnion) ||
                      O == typeof(SqlExcept))
+                    || T == typeof(SqlIntersect) && O == typeof(SqlUnionAll)
                     )
             { return true; }
             return false;
         }
         /// <summary>
         /// Decides parentheses for a nested set after the first position, e.g. in "a except (b
-        /// except c)" the inner except is wrapped so it is not read left to right.
+        /// except c)" or "a union (b union all c)" the inner set is wrapped so it is not read left
+        /// to right.
         /// </summary>
         public bool RequiresParentheses_NextSet(SqlSet set)
         {
@@ -203,7 +205,8 @@ namespace DBOMSqlSharp
                      O == typeof(SqlUnionAll)
                      )
                  ) || 
-                 T == typeof(SqlExcept) && O == typeof(SqlExcept) 
+                 T == typeof(SqlExcept) && (O == typeof(SqlExcept) || O == typeof(SqlUnion) || O == typeof(SqlUnionAll)) ||
+                 T == typeof(SqlUnion) && (O == typeof(SqlUnionAll) || O == typeof(SqlExcept))
                  )
             { return true; }
             return false;

@@ -131,11 +131,11 @@ namespace DBOMSqlSharp
                         else if (ColumnParameter.SqlObject.GetType()==typeof(SqlAs) && spar.SqlObject.GetType().IsSubclassOf(typeof(BaseSqlColumn)))
                         {
                             sel = (SqlAs)ColumnParameter.SqlObject;
-                            // This branch compares only the types, not the values, and it has no
-                            // break. Every later column of the same type appends another suffix.
-                            if (sel.Expression.GetType() == spar.SqlObject.GetType())
+                            // The aliased column must be this very column, as in the branches above.
+                            if (sel.Expression.GetType() == spar.SqlObject.GetType() && sel.Expression.Equals(spar.SqlObject))
                             {
                                 name += "." + ((BaseSqlColumn)spar.SqlObject).name + " as " + sel.AsValue;
+                                break;
                             }
                         }
                     }

@@ -28,14 +28,16 @@ namespace DBOMSqlSharp
 		{
 			get
 			{
-				// Every public instance property is read, not only parameter ones, so each getter
-				// runs once per enumeration.
+				// Only properties typed as parameters are read, so no other getter runs.
 				PropertyInfo[] properties = this.GetType().GetProperties();
 				foreach (PropertyInfo prop in properties) {
+					if (!typeof(BaseSqlParameter).IsAssignableFrom(prop.PropertyType)) {
+						continue;
+					}
 					object val = prop.GetValue(this, null);
 					// IsSubclassOf excludes a value whose type is exactly BaseSqlParameter; only
 					// derived types are yielded.
-					if (!val.GetType().IsSubclassOf(typeof(BaseSqlParameter))) {
+					if (val == null || !val.GetType().IsSubclassOf(typeof(BaseSqlParameter))) {
 						continue;
 					}
 					yield return (BaseSqlParameter)val;

@@ -81,10 +81,12 @@ namespace DBOMSqlSharp
             get
             {
                 OnSqlStringIn(this,EventArgs.Empty);
-                // No space or brackets are added. For example, a negative of x renders "-x", and
-                // an operand whose text already starts with "-" gives "--", which SQL Server reads
-                // as a line comment.
-                string res = this.Operator+this.Expression.SqlString;
+                // No space is added. For example, a negative of x renders "-x"; an arithmetic,
+                // bitwise or unary operand is bracketed, so -(a + b) keeps its brackets and -(-x)
+                // gives no "--", which SQL Server reads as a line comment.
+                string operand = this.Expression.SqlString;
+                if (Expression is SqlArithmetic || Expression is SqlBitwise || Expression is SqlUnary) operand = operand.InRoundBrackets();
+                string res = this.Operator+operand;
                 OnSqlStringOut(this,EventArgs.Empty);
                 return res;
             }
@@ -95,7 +97,9 @@ namespace DBOMSqlSharp
             get
             {
                 OnSqlStringIn(this, EventArgs.Empty);
-                string res = SqlCodeHtml.Operator(this.Operator) + this.Expression.HtmlString;
+                string operand = this.Expression.HtmlString;
+                if (Expression is SqlArithmetic || Expression is SqlBitwise || Expression is SqlUnary) operand = SqlCodeHtml.InRoundBrackets(operand);
+                string res = SqlCodeHtml.Operator(this.Operator) + operand;
                 OnSqlStringOut(this, EventArgs.Empty);
                 return res;
             }

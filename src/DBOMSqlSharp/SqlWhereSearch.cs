@@ -57,11 +57,10 @@ namespace DBOMSqlSharp
         #region interface IEquatable<BaseSqlObject>
         public override bool Equals(BaseSqlObject other)
         {
-            // Only the base comparison decides the result. The Not flag is not compared at this
-            // level.
+            // The base comparison and the Not flag decide the result at this level.
             bool result = base.Equals(other);
             SqlWhereSearch whereSearch = (SqlWhereSearch)other;
-            return result;
+            return result && this.Not == whereSearch.Not;
         }
         #endregion
         public bool Not
@@ -263,8 +262,8 @@ namespace DBOMSqlSharp
             get
             {
                 OnSqlStringIn(this, EventArgs.Empty);
-                // The Not flag is not applied here, so !SqlIs_Null still renders "is null".
-                string result = Left.SqlString + " is null";
+                // Negation is a "not " prefix, as on the other comparisons.
+                string result = (this.Not ? "not " : "") + Left.SqlString + " is null";
                 OnSqlStringOut(this, EventArgs.Empty);
                 return result;
             }
@@ -274,7 +273,7 @@ namespace DBOMSqlSharp
             get
             {
                 OnSqlStringIn(this, EventArgs.Empty);
-                string html = this.Left.HtmlString + SqlCodeHtml.Blue(1, "is null");
+                string html = (this.Not ? SqlCodeHtml.Blue(0, "not", 1) : "") + this.Left.HtmlString + SqlCodeHtml.Blue(1, "is null");
                 OnSqlStringOut(this, EventArgs.Empty);
                 return html;
             }
@@ -322,9 +321,8 @@ namespace DBOMSqlSharp
             get
             {
                 OnSqlStringIn(this, EventArgs.Empty);
-                // As with SqlIs_Null, the Not flag inherited from SqlWhereSearch does not change
-                // this text.
-                string result = this.Left.SqlString + " is not null";
+                // As with SqlIs_Null, negation is a "not " prefix.
+                string result = (this.Not ? "not " : "") + this.Left.SqlString + " is not null";
                 OnSqlStringOut(this, EventArgs.Empty);
                 return result;
             }
@@ -334,7 +332,7 @@ namespace DBOMSqlSharp
             get
             {
                 OnSqlStringIn(this, EventArgs.Empty);
-                string html = this.Left.HtmlString + SqlCodeHtml.Blue(1, "is not null");
+                string html = (this.Not ? SqlCodeHtml.Blue(0, "not", 1) : "") + this.Left.HtmlString + SqlCodeHtml.Blue(1, "is not null");
                 OnSqlStringOut(this, EventArgs.Empty);
                 return html;
             }

@@ -37,13 +37,14 @@ namespace DBOMSqlSharp.Tests
             var p = new AdventureWorks2008R2.Production.Product();
             var s = new AdventureWorks2008R2.Production.ProductSubcategory();
             var select = Sql.Select(Sql.SelectColumn(s.Name, Sql.Count() | "Products"), Sql.From(p, Sql.InnerJoin(s, p.ProductSubcategoryID == s.ProductSubcategoryID)),
-                p.ListPrice >= 1000 & p.Color == "Red", Sql.GroupBy(s.Name), Sql.OrderBy(s.Name, OrderByType.Desc));
+                p.ListPrice >= 1000 & p.Color == "Red" & p.Name != "Rider's <Pro>", Sql.GroupBy(s.Name), Sql.OrderBy(s.Name, OrderByType.Desc));
             string text = Text(select.HtmlString);
 
             Assert.Equal(SqlWithValues(select), text);
             Assert.Contains("inner join", select.SqlString);
             Assert.Contains(">= 1000", text);
             Assert.Contains("'Red'", text);
+            Assert.Contains("'Rider''s <Pro>'", text);
         }
 
         [Theory]
@@ -176,6 +177,100 @@ namespace DBOMSqlSharp.Tests
 
             Assert.Matches(@"^@Int\d+ / \(@Int\d+ / @Int\d+\)$", (a / (b / c)).SqlString);
             Assert.Matches(@"^@Int\d+ / @Int\d+ / @Int\d+$", (a / b / c).SqlString);
+            Assert.Matches(@"^@Int\d+ / \(@Int\d+ % @Int\d+\)$", (a / new SqlModulo(b, c)).SqlString);
+            Assert.Matches(@"^\(@Int\d+ \+ @Int\d+\) % @Int\d+$", new SqlModulo(a + b, c).SqlString);
+            Assert.Matches(@"^@Int\d+ % \(@Int\d+ - @Int\d+\)$", new SqlModulo(a, b - c).SqlString);
+            Assert.Matches(@"^-\(-@Int\d+\)$", (-(-a)).SqlString);
+        }
+
+        [Fact]
+        public void NestedSetsAreBracketedWhereTheServerWouldReadThemOtherwise()
+        {
+            var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+            var two = new AdventureWorks2008R2.dbo.EmployeeTwo();
+            var p = new AdventureWorks2008R2.Person.Person();
+
+            Assert.StartsWith("(\n\tselect", Sql.Intersect(Sql.UnionAll(Sql.Select(one.LastName, one), Sql.Select(two.LastName, two)), Sql.Select(p.LastName, p)).SqlString);
+            Assert.Contains("except\n(\n\tselect", Sql.Except(Sql.Select(one.LastName, one), Sql.Union(Sql.Select(two.LastName, two), Sql.Select(p.LastName, p))).SqlString);
+            Assert.Contains("union\n(\n\tselect", Sql.Union(Sql.Select(one.LastName, one), Sql.UnionAll(Sql.Select(two.LastName, two), Sql.Select(p.LastName, p))).SqlString);
+        }
+
+        [Fact]
+        public void NegatedConditionsSayNot()
+        {
+            var p = new AdventureWorks2008R2.Person.Person();
+
+            Assert.EndsWith("where\n\tnot p.MiddleName is null", Sql.Select(p.All, p, !(p.MiddleName == null)).SqlString);
+            Assert.EndsWith("where\n\tnot p.MiddleName is not null", Sql.Select(p.All, p, !(p.MiddleName != null)).SqlString);
+            Assert.StartsWith("not p.LastName in (", (!Sql.In(p.LastName, "Smith", "Doe")).SqlString);
+        }
+
+        [Fact]
+        public void CteUsedTwiceGivesItsValueOnceOnEveryRead()
+        {
+            var one = new AdventureWorks2008R2.dbo.EmployeeOne();
+            var cte = Sql.Cte("Names", Sql.Select(one.LastName, one, one.LastName != "Smith"), "LastName");
+            var select = Sql.Select(cte.All, cte, Sql.In(cte["LastName"], Sql.Select(cte["LastName"], cte)));
+
+            Assert.Equal("Smith", Assert.Single(select.SqlParameters).Value);
+            Assert.Equal("Smith", Assert.Single(select.SqlParameters).Value);
+        }
+
+        [Fact]
+        public void FromWithAnAddedJoinLeavesTheOriginalAsItWas()
+        {
+            var e = new AdventureWorks2008R2.HumanResources.Employee();
+            var d = new AdventureWorks2008R2.HumanResources.Department();
+            var from = Sql.From(e);
+            var joined = from.AddJoin(Sql.CrossJoin(d, null));
+
+            Assert.Empty(from.Joins);
+            Assert.EndsWith("cross join HumanResources.Department d", Sql.Select(e.BusinessEntityID, joined).SqlString);
+        }
+
+        [Fact]
+        public void StatementsThatDifferInAMissingPartAreNotEqual()
+        {
+            var t2 = new AdventureWorks2008R2.dbo.Table2();
+            var p = new AdventureWorks2008R2.Person.Person();
+
+            Assert.False(Sql.Insert(t2, Sql.InsertColumn(t2.ColA, t2.ColB), Sql.InsertValue(7, 1.5)).Equals(Sql.Insert(t2, Sql.InsertColumn(t2.ColA, t2.ColB), Sql.Select(Sql.SelectColumn(7, 1.5)))));
+            Assert.False(Sql.Select(p.All, p, p.LastName == "Smith").Equals(Sql.Select(p.All, p)));
+            Assert.False(p.Equals(null));
+        }
+
+        [Fact]
+        public void AliasedColumnOfASubqueryNamesThatColumnOnly()
+        {
+            var p = new AdventureWorks2008R2.Person.Person();
+            var q = Sql.Select(Sql.SelectColumn(p.FirstName, p.LastName), p) | "q";
+
+            Assert.StartsWith("select\n\tq.LastName as Surname\nfrom", Sql.Select(Sql.SelectColumn(q[new SqlSelectColumn.Parameter(p.LastName | "Surname")]), q).SqlString);
+        }
+
+        [Fact]
+        public void TablesKeepDistinctNamesAndAliasesAcrossFinalizationAndStatements()
+        {
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            new Action(() => new AdventureWorks2008R2.HumanResources.Shift())();
+            var first = new AdventureWorks2008R2.HumanResources.Shift();
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+            var second = new AdventureWorks2008R2.HumanResources.Shift();
+            Assert.NotEqual(first.InstanceName, second.InstanceName);
+
+            Assert.EndsWith("HumanResources.Shift s", Sql.Select(second.Name, second).SqlString);
+            string sql = Sql.Select(Sql.SelectColumn(first.Name, second.Name), Sql.From(first, Sql.CrossJoin(second, null))).SqlString;
+            Assert.EndsWith("HumanResources.Shift s\n\tcross join HumanResources.Shift hrs", sql);
+        }
+
+        [Fact]
+        public void ColumnsAndParametersOfATableAreItsDatabaseOnes()
+        {
+            Assert.Contains("EmailAddress", new AdventureWorks2008R2.Person.EmailAddress().Columns.Select(c => c.name));
+            Assert.Contains("Document", new AdventureWorks2008R2.Production.Document().Columns.Select(c => c.name));
+            Assert.Single(new AdventureWorks2008R2.dbo.ufnGetContactInformation(5).Parameters);
         }
     }
 }

@@ -62,10 +62,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
 		: this()
 		{
 		}
-		~Department()
-		{
-			InstanceCount--;
-		}
 		#endregion
         
         #region MIRAVELRPC

@@ -57,7 +57,7 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
             : base("EmployeeDepartmentHistory", "EmployeeDepartmentHistory", "5", "HumanResources")
         {
             InstanceCount++;
-            // The suffix is the static live-instance count, e.g.
+            // The suffix is the static instance count, e.g.
             // "HumanResources_EmployeeDepartmentHistory_1" for the first.
             instanceName = schema_name + "_" + name + "_" + InstanceCount;
 
@@ -83,13 +83,5 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
         {
         }
 
-        /// <summary>
-        /// The count drops only at finalization, so its value depends on when the garbage collector
-        /// runs.
-        /// </summary>
-        ~EmployeeDepartmentHistory()
-        {
-            InstanceCount--;
-        }
     }
 }

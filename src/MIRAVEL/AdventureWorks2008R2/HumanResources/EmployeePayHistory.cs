@@ -54,14 +54,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
         #region InstanceCount
 
         private static int InstanceCount = 0;
-        /// <summary>
-        /// Decrements the shared counter only when the finalizer runs, never at the point the
-        /// object stops being used.
-        /// </summary>
-        ~EmployeePayHistory()
-        {
-            InstanceCount --;
-        }
 
         #endregion
     }

@@ -23,8 +23,8 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
 				base("JobCandidate", "JobCandidate", "5", "HumanResources")
 		{
 			InstanceCount++;
-			// Each instance gets a distinct name built from schema, table and the live count, e.g.
-			// "HumanResources_JobCandidate_3" for the third live instance.
+			// Each instance gets a distinct name built from schema, table and the count, e.g.
+			// "HumanResources_JobCandidate_3" for the third instance.
 			instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 			_JobCandidateID = new DBOMSqlSharp.SqlColumn<int?>(this, null, "JobCandidateID", 4, 10, "", false, false, true, false);
 			_BusinessEntityID = new DBOMSqlSharp.SqlForeignKeyColumn<Employee>(this, null, "BusinessEntityID", 4, 10, "", true);
@@ -39,10 +39,5 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
 		{
 
 		}
-		/// <summary>
-		/// The finalizer lowers the count, so after garbage collection a later instance can reuse a
-		/// number an existing instance still carries.
-		/// </summary>
-		~JobCandidate() { InstanceCount--; }
 	}
 }

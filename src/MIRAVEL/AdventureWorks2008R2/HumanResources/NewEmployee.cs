@@ -24,8 +24,8 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
 		#endregion
 
 		/// <summary>
-		/// Shared by every NewEmployee; it rises in each constructor and falls only when the
-		/// finalizer runs, so it counts objects not yet collected rather than live ones.
+		/// Shared by every NewEmployee; it rises in each constructor and never falls, so it
+		/// counts every object made.
 		/// </summary>
 		private static int InstanceCount = 0;
 
@@ -73,9 +73,8 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
 		: base("NewEmployee", "NewEmployee", "5", "HumanResources")
 		{
 			InstanceCount++;
-			// With the counter at 3 this gives "HumanResources_NewEmployee_3"; once earlier
-			// instances are collected the counter drops and a later instance can reuse a name
-			// still held by a living one.
+			// With the counter at 3 this gives "HumanResources_NewEmployee_3"; the counter never
+			// drops, so no later instance takes that name.
 			instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 			_EmployeeID = new SqlColumn<int?>(this, default(int?), "EmployeeID", 4, 10, "", false, false, false, false);
 			_LastName = new SqlColumn<string>(this, default(string), "LastName", 100, 0, "Latin1_General_100_CS_AS", false, false, false, false);
@@ -95,14 +94,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
 		public NewEmployee(int? id)
 		: this()
 		{
-		}
-		/// <summary>
-		/// Runs on the garbage collector's finalizer thread, so the decrement is not synchronized
-		/// with increments made by constructors on other threads.
-		/// </summary>
-		~NewEmployee()
-		{
-			InstanceCount--;
 		}
 		#endregion
         

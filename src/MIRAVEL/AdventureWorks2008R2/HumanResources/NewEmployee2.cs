@@ -108,7 +108,7 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
             : base("NewEmployee2", "NewEmployee2", "5", "HumanResources")
         {
             InstanceCount++;
-			// For the first live instance this gives "HumanResources_NewEmployee2_1"; schema_name
+			// For the first instance this gives "HumanResources_NewEmployee2_1"; schema_name
 			// and name must already be set by the base constructor.
 			instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 
@@ -135,13 +135,5 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
         {
         }
 
-        /// <summary>
-        /// Decrements only when the collector finalizes the object, so the count lags behind actual
-        /// use.
-        /// </summary>
-        ~NewEmployee2()
-        {
-            InstanceCount--;
-        }
     }
 }

@@ -42,8 +42,8 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
             : base("Shift", "Shift", "5", "HumanResources")
         {
             InstanceCount++;
-            // The instance name joins schema, table and the live instance count, e.g.
-            // "HumanResources_Shift_2" for the second live Shift, so two copies of the table in
+            // The instance name joins schema, table and the instance count, e.g.
+            // "HumanResources_Shift_2" for the second Shift, so two copies of the table in
             // one statement get different names.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 
@@ -68,14 +68,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
         {
 
         }
-  		/// <summary>
-  		/// The finalizer lowers the count, so a name can be reused once an earlier instance has
-  		/// been collected.
-  		/// </summary>
-  		~Shift()
-		{
-			InstanceCount--;
-		}
         private static int InstanceCount = 0;
 	}
 

@@ -41,10 +41,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
             _Emp_Loc_State = new SqlColumn<string>(this, default(string), "Emp_Loc_State", -1, 0, "Latin1_General_100_CS_AS", false, true, false, false);
             _Emp_Loc_City = new SqlColumn<string>(this, default(string), "Emp_Loc_City", -1, 0, "Latin1_General_100_CS_AS", false, true, false, false);
         }
-        ~vJobCandidateEmployment()
-        {
-            InstanceCount--;
-        }
 
         #region Columns
 

@@ -194,7 +194,7 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
             // The counter is shared by all vEmployee objects and is not synchronized, so
             // concurrent construction can give two instances the same name.
             InstanceCount++;
-            // For example, the third live instance is named HumanResources_vEmployee_3.
+            // For example, the third instance is named HumanResources_vEmployee_3.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 
 			// Columns must be built after the base constructor so that this is a ready parent;
@@ -220,13 +220,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
 			_CountryRegionName = new DBOMSqlSharp.SqlColumn<string>(this, null, "CountryRegionName", 100, 0, "Latin1_General_100_CS_AS", false, false, false, false);
 			// XML column with no length or collation, nullable.
 			_AdditionalContactInfo = new DBOMSqlSharp.SqlXmlColumn(this, null, "AdditionalContactInfo", true);
-		}
-
-		~vEmployee()
-		{
-		    // Runs on the finalizer thread at an unpredictable time, so the count only roughly
-		    // tracks live instances and later names can repeat.
-		    InstanceCount--;
 		}
 
         private static int InstanceCount = 0;

@@ -46,7 +46,7 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
         {
             InstanceCount ++;
             // The instance name joins schema, object name and the running count, e.g. the third
-            // live instance is "HumanResources_vEmployeeDepartment_3", so several instances in one
+            // instance is "HumanResources_vEmployeeDepartment_3", so several instances in one
             // query get distinct names.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             _BusinessEntityID = new SqlColumn<Nullable<Int32>>(this, default(Nullable<Int32>), "BusinessEntityID", 4, 10, "", false, false, false, false);
@@ -66,14 +66,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
         #region InstanceCount
 
         private static int InstanceCount = 0;
-        /// <summary>
-        /// The count drops only when the finalizer runs, so a later instance can reuse a number
-        /// still held by an object that has not been collected yet.
-        /// </summary>
-        ~vEmployeeDepartment()
-        {
-            InstanceCount --;
-        }
 
         #endregion
     }

@@ -53,9 +53,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
     // EndDate alone is flagged nullable, matching a department assignment that has not ended.
     _EndDate=new DBOMSqlSharp.SqlColumn<System.Nullable<System.DateTime>>(this,null,"EndDate",3,10,"",false,true,false,false);
         }
-        ~vEmployeeDepartmentHistory(){
-    InstanceCount--;
-        }
         static int InstanceCount=0;
         }
 }

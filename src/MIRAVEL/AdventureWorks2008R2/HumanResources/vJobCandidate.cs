@@ -54,7 +54,7 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources {
     
 
     /// <summary>
-    /// Counts objects not yet finalized across all instances of this view class, not live ones; it
+    /// Counts the objects made across all instances of this view class; it
     /// also sets the numeric suffix of each instance name.
     /// </summary>
     private static int InstanceCount = 0;
@@ -96,15 +96,6 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources {
     }
     
 
-
-  /// <summary>
-  /// Runs on the finalizer thread at an unpredictable time, so the count and any later instance
-  /// names depend on when collection happens.
-  /// </summary>
-  ~vJobCandidate() {
-    InstanceCount--;
-    
-  }
 
 
  }

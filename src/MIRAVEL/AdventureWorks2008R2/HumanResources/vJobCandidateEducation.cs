@@ -13,8 +13,8 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
     {
 
         /// <summary>
-        /// Shared by every instance of this view class. The constructor raises it and the finalizer
-        /// lowers it, so it counts live instances and numbers each new one.
+        /// Shared by every instance of this view class. The constructor raises it and nothing
+        /// lowers it, so it numbers each new instance.
         /// </summary>
         private static int InstanceCount = 0;
         
@@ -213,8 +213,7 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
       		// The counter is raised before it is used, so the first instance is numbered 1.
       		InstanceCount++;
     		// Gives an instance name such as HumanResources_vJobCandidateEducation_1. The
-    		// finalizer lowers the counter, so once an instance is collected a later one can get a
-    		// number that was used before.
+    		// counter never drops, so no number is used twice.
     		instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             // Integer column with size 4 and precision 10 and no collation. Its flag pattern
             // differs from every other column in this view.
@@ -238,13 +237,5 @@ namespace MIRAVEL.AdventureWorks2008R2.HumanResources
             _Edu_Loc_City = new SqlColumn<string>(this, default(string), "Edu_Loc_City", 200, 0, "Latin1_General_100_CS_AS", false, true, false, false);
         }
         
-        /// <summary>
-        /// Runs on the garbage collector's finalizer thread at no set time. Until then the instance
-        /// still counts toward InstanceCount.
-        /// </summary>
-        ~vJobCandidateEducation()
-        {
-		         InstanceCount--;
-                 }
     }
 }

@@ -85,13 +85,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
     /// </summary>
     public Address(int? id): this()
     { }
-	/// <summary>
-	/// The finalizer lowers the shared count only when collection runs, not when the object goes
-	/// out of scope.
-	/// </summary>
-	~Address()
-	{ 
-		InstanceCount--; 
-	}
   }
 }

@@ -25,7 +25,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Person {
     
 
     /// <summary>
-    /// Counts objects not yet finalized; the suffix in instanceName is taken from it after the
+    /// Counts the objects made; the suffix in instanceName is taken from it after the
     /// increment.
     /// </summary>
     private static int InstanceCount = 0;
@@ -54,14 +54,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person {
 
   }
 
-
-  /// <summary>
-  /// Runs on the finalizer thread and lowers the shared count.
-  /// </summary>
-  ~BusinessEntity() {
-    InstanceCount--;
-    
-  }
 
 
  }

@@ -10,8 +10,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
     public class ContactType : SqlTable
     {
         /// <summary>
-        /// Counts live instances so each new object gets a distinct instanceName suffix; the
-        /// finalizer decrements it, so a suffix can repeat once an older instance is collected.
+        /// Counts instances so each new object gets a distinct instanceName suffix; it only
+        /// rises.
         /// </summary>
         private static int InstanceCount = 0;
 
@@ -55,7 +55,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
             : base("ContactType", "ContactType", "6", "Person")
         {
             InstanceCount++;
-			// With schema "Person" and name "ContactType", the third live instance is named
+			// With schema "Person" and name "ContactType", the third instance is named
 			// "Person_ContactType_3".
 			instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 
@@ -74,13 +74,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
         {
         }
 
-        /// <summary>
-        /// Runs only at garbage collection, so InstanceCount tracks instances not yet collected
-        /// rather than instances in use.
-        /// </summary>
-        ~ContactType()
-        {
-            InstanceCount--;
-        }
     }
 }

@@ -70,13 +70,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
         {
         }
 
-        ~CountryRegion()
-        {
-            // Finalizer timing is up to the garbage collector, so names built from the count are
-            // not unique.
-            InstanceCount--;
-        }
-
         private static int InstanceCount = 0;
     }
 }

@@ -35,10 +35,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
         {
             
         }
-        ~Password()
-        {
-            InstanceCount--;
-        }
         #region Columns
 
         public SqlForeignKeyColumn<MIRAVEL.AdventureWorks2008R2.Person.Person> BusinessEntityID

@@ -33,7 +33,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
 			_BusinessEntityID = new SqlForeignKeyColumn<Person>(this, default(int?), "BusinessEntityID", 4, 10, "", false);
 			// EmailAddressID sets the third flag, unlike the other columns of this table.
 			_EmailAddressID = new SqlColumn<int?>(this, default(int?), "EmailAddressID", 4, 10, "", false, false, true, false);
-			_EmailAddress_Column = new SqlColumn<string>(this, default(string), "EmailAddress_Column", 100, 0, "Latin1_General_100_CS_AS", false, true, false, false);
+			_EmailAddress_Column = new SqlColumn<string>(this, default(string), "EmailAddress", 100, 0, "Latin1_General_100_CS_AS", false, true, false, false);
 			// rowguid is declared with size 16 and no collation.
 			_rowguid = new SqlColumn<Guid?>(this, default(Guid?), "rowguid", 16, 0, "", false, false, false, false);
 			_ModifiedDate = new SqlColumn<DateTime?>(this, default(DateTime?), "ModifiedDate", 8, 23, "", false, false, false, false);
@@ -44,10 +44,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
 		public EmailAddress(int? id)
 			: this()
 		{
-		}
-		~EmailAddress()
-		{
-			InstanceCount--;
 		}
 #endregion Constructors/Destructor
 	}

@@ -41,7 +41,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
             }
         }
        /// <summary>
-       /// Counts live Person objects for naming only; it is separate from every other table's
+       /// Counts Person objects for naming only; it is separate from every other table's
        /// count.
        /// </summary>
        private static int InstanceCount = 0;
@@ -90,13 +90,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
         /// Ignores id and builds an empty Person like the parameterless constructor.
         /// </summary>
         public Person(int? id) : this() { }
-         /// <summary>
-         /// Decrement happens only at finalization, never on Dispose or when a reference is
-         /// dropped.
-         /// </summary>
-         ~Person()
-         {
-         InstanceCount--;
-         }
    }
 }

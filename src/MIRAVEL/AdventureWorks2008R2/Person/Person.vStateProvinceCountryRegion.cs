@@ -44,14 +44,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
 			_CountryRegionCode = new SqlColumn<string>(this, default(string), "CountryRegionCode", 6, 0, "Latin1_General_100_CS_AS", false, false, false, false);
 			_CountryRegionName = new SqlColumn<string>(this, default(string), "CountryRegionName", 100, 0, "Latin1_General_100_CS_AS", false, false, false, false);
 		}
-		/// <summary>
-		/// The count is lowered only by the finalizer, so it may exceed the number of instances
-		/// still in use.
-		/// </summary>
-		~vStateProvinceCountryRegion()
-		{
-			InstanceCount--;
-		}
 #endregion Constructors/Destructor
 	}
 }

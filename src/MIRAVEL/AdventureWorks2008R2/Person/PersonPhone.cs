@@ -61,11 +61,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person {
   }
 
 
-  ~PersonPhone() {
-    InstanceCount--;
-    
-  }
-
 
  }
 

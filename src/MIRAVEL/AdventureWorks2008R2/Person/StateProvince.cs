@@ -82,13 +82,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
     /// </summary>
     public StateProvince(int? id): this()
     { }
-	/// <summary>
-	/// The count drops only at finalization, so a suffix may be reused once an older instance is
-	/// collected.
-	/// </summary>
-	~StateProvince()
-	{ 
-		InstanceCount--; 
-	}
   }
 }

@@ -56,8 +56,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Person {
     
 
     /// <summary>
-    /// Shared static counter; the finalizer decrements it, so it tracks uncollected objects and can
-    /// repeat suffixes in instance names.
+    /// Shared static counter; it only rises, so no suffix in instance names repeats.
     /// </summary>
     private static int InstanceCount = 0;
 
@@ -99,14 +98,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person {
     }
     
 
-
-  /// <summary>
-  /// Decrements the shared count when the object is collected, not when the caller stops using it.
-  /// </summary>
-  ~vAdditionalContactInfo() {
-    InstanceCount--;
-    
-  }
 
 
  }

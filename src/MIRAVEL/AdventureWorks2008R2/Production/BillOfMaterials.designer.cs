@@ -43,10 +43,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         {
             
         }
-        ~BillOfMaterials()
-        {
-            InstanceCount--;
-        }
         #region Columns
 
         public SqlColumn<int?> BillOfMaterialsID

@@ -52,9 +52,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         {
         }
 
-        ~Culture()
-        {
-            InstanceCount--;
-        }
     }
 }

@@ -60,7 +60,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
     // A size of -1 marks an unbounded (max) length rather than a fixed one.
     _DocumentSummary=new DBOMSqlSharp.SqlColumn<string>(this,null,"DocumentSummary",-1,0,"Latin1_General_100_CS_AS",false,true,false,false);
     // The blob constructor takes only a name, a collation and one flag, with no size or precision.
-    _Document_Column=new DBOMSqlSharp.SqlBlobColumn(this,null,"Document_Column","",true);
+    _Document_Column=new DBOMSqlSharp.SqlBlobColumn(this,null,"Document","",true);
     _rowguid=new DBOMSqlSharp.SqlColumn<System.Nullable<System.Guid>>(this,null,"rowguid",16,0,"",false,false,false,false);
     _ModifiedDate=new DBOMSqlSharp.SqlColumn<System.Nullable<System.DateTime>>(this,null,"ModifiedDate",8,23,"",false,false,false,false);
         }
@@ -68,9 +68,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// The id argument is discarded, so no existing document is loaded by id.
         /// </summary>
         public Document(System.Nullable<int> id):this(){
-        }
-        ~Document(){
-    InstanceCount--;
         }
         static int InstanceCount=0;
         }

@@ -39,9 +39,9 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// </summary>
         public Illustration() : base("Illustration", "Illustration", "7", "Production")
         {
-            // Shared counter, lowered only by the finalizer.
+            // Shared counter; it only rises.
             InstanceCount++;
-            // The name may repeat after an earlier instance is finalized.
+            // The name is not given to any other instance.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             _IllustrationID = new SqlColumn<System.Nullable<int>>(this, new System.Nullable<int>(), "IllustrationID", 4, 10, "", false, false, true);
             _Diagram = new SqlXmlColumn(this, null, "Diagram", true);
@@ -52,10 +52,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// </summary>
         public Illustration(System.Nullable<int> id) : this()
         {
-        }
-        ~Illustration()
-        {
-            InstanceCount--;
         }
         private SqlColumn<System.Nullable<int>> _IllustrationID;
         private SqlXmlColumn _Diagram;

@@ -95,12 +95,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         {
         }
 
-        ~Location()
-        {
-            // Decremented only when the finalizer runs, so the count can lag behind disposal.
-            InstanceCount--;
-        }
-
         private static int InstanceCount = 0;
     }
 }

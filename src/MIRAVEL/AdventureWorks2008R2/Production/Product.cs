@@ -131,8 +131,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
             // in a process gets the suffix 1, e.g. "Production_Product_1", and each further
             // instance gets a distinct alias.
             InstanceCount++;
-            // This name is used as the table alias in generated Sql and Html; two live instances
-            // share a name only if the counter has gone down in between through finalization.
+            // This name is used as the table alias in generated Sql and Html; the counter only rises,
+            // so no two instances share a name.
             instanceName = schema_name + "_" + name + "_" + InstanceCount;
             // The numbers that follow are the byte size and then the precision: int is 4 bytes
             // with 10 digits, while string columns pass 0 for precision and carry a collation
@@ -183,14 +183,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         public Product(int? id)
             : this()
         {
-        }
-        /// <summary>
-        /// The count is lowered only when the garbage collector finalizes an instance, so at any
-        /// moment it may still include instances that are no longer reachable.
-        /// </summary>
-        ~Product()
-        {
-            InstanceCount--;
         }
         #endregion
         #region Run

@@ -10,7 +10,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
     {
 
         /// <summary>
-        /// Counts live instances to number instance names; the finalizer lowers it.
+        /// Counts instances to number instance names; it only rises.
         /// </summary>
         private static int InstanceCount;
 
@@ -47,8 +47,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         public ProductCategory(int? id)
             : this() {}
 
-        ~ProductCategory() 
-        { InstanceCount--; }
     }
 
 

@@ -46,11 +46,9 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// </summary>
         public ProductDescription() : base("ProductDescription", "ProductDescription", "7", "Production")
         {
-            // Shared counter, lowered only in the finalizer, so it counts instances not yet
-            // finalized.
+            // Shared counter; it only rises, so it counts every instance made.
             InstanceCount++;
-            // The name joins schema, table name and counter. It can repeat once an earlier
-            // instance has been finalized.
+            // The name joins schema, table name and counter, so no two instances share it.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             _ProductDescriptionID = new SqlColumn<System.Nullable<int>>(this, new System.Nullable<int>(), "ProductDescriptionID", 4, 10, "", false, false, true);
             _Description = new SqlColumn<string>(this, null, "Description", 800, 0, "Latin1_General_100_CS_AS", false, false, false);
@@ -62,10 +60,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// </summary>
         public ProductDescription(System.Nullable<int> id) : this()
         {
-        }
-        ~ProductDescription()
-        {
-            InstanceCount--;
         }
         private SqlColumn<System.Nullable<int>> _ProductDescriptionID;
         private SqlColumn<string> _Description;

@@ -57,12 +57,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         {
         }
 
-        /// <summary>
-        /// The instance count drops only when this object is finalized.
-        /// </summary>
-        ~ProductDocument()
-        {
-            InstanceCount--;
-        }
     }
 }

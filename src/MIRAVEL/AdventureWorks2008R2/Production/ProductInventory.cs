@@ -42,7 +42,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production {
         {
             InstanceCount++;
             // Names look like Production_ProductInventory_1. The number comes from a per-class
-            // counter that the finalizer decrements.
+            // counter that only rises.
             this.instanceName = this.schema_name + "_" + this.name + "_" + InstanceCount;
 
             _ProductID = new SqlForeignKeyColumn<Product>(this, default(int?), "ProductID", 4, 10, "", false);
@@ -64,10 +64,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production {
         public ProductInventory(int? id)
             : this()
         {
-        }
-        ~ProductInventory()
-        {
-            InstanceCount--;
         }
 
         static int InstanceCount = 0;

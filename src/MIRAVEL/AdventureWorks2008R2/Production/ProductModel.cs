@@ -32,8 +32,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Production {
     
 
     /// <summary>
-    /// Shared by every ProductModel in the process; incremented on construction and decremented
-    /// only by the finalizer, so it counts objects not yet collected, not live ones.
+    /// Shared by every ProductModel in the process; incremented on construction and never
+    /// lowered, so it counts every object made.
     /// </summary>
     private static int InstanceCount = 0;
 
@@ -41,8 +41,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Production {
     public ProductModel() : base("ProductModel", "ProductModel", "7", "Production") {
 
       InstanceCount++;
-      // The suffix comes from the current count, so after a collection lowers it two instances can
-      // end up with the same name, e.g. two objects both named Production_ProductModel_2.
+      // The suffix comes from the current count, so each instance gets its own name, e.g.
+      // Production_ProductModel_2 for the second.
       instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 
 
@@ -69,11 +69,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production {
 
   }
 
-
-  ~ProductModel() {
-    InstanceCount--;
-    
-  }
 
 
  }

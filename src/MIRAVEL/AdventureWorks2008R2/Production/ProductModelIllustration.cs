@@ -30,7 +30,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production {
         {
             InstanceCount++;
             // Instance names take the form Production_ProductModelIllustration_n, where n is this
-            // class's live counter.
+            // class's counter.
             this.instanceName = this.schema_name + "_" + this.name + "_" + InstanceCount;
 
             _ProductModelID = new SqlForeignKeyColumn<ProductModel>(this, default(int?), "ProductModelID", 4, 10, "", false);
@@ -45,11 +45,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production {
         public ProductModelIllustration(int? id)
             : this()
         {
-        }
-        ~ProductModelIllustration()
-        {
-            // The counter is decremented only when the instance is finalized.
-            InstanceCount--;
         }
 
         static int InstanceCount = 0;

@@ -88,13 +88,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         {
         }
 
-        ~ProductModelProductDescriptionCulture()
-        {
-            // Runs on the finalizer thread, so a number can be reused while an older instance with
-            // that number is still reachable.
-            InstanceCount--;
-        }
-
         private static int InstanceCount = 0;
     }
 }

@@ -56,9 +56,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// The id argument has no effect on the object built.
         /// </summary>
         public ProductPhoto(int? id) : this() { }
-         ~ProductPhoto()
-         {
-         InstanceCount--;
-         }
    }
 }

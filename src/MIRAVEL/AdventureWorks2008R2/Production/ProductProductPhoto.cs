@@ -46,10 +46,9 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// </summary>
         public ProductProductPhoto() : base("ProductProductPhoto", "ProductProductPhoto", "7", "Production")
         {
-            // Shared counter, lowered only when an instance is finalized.
+            // Shared counter; it only rises.
             InstanceCount++;
-            // The name joins schema, table name and counter, and may repeat after finalization
-            // lowers the counter.
+            // The name joins schema, table name and counter, so no two instances share it.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             _ProductID = new SqlForeignKeyColumn<Product>(this, new System.Nullable<int>(), "ProductID", 4, 10, "", false);
             _ProductPhotoID = new SqlForeignKeyColumn<ProductPhoto>(this, new System.Nullable<int>(), "ProductPhotoID", 4, 10, "", false);
@@ -63,10 +62,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// </summary>
         public ProductProductPhoto(System.Nullable<int> id) : this()
         {
-        }
-        ~ProductProductPhoto()
-        {
-            InstanceCount--;
         }
         private SqlForeignKeyColumn<Product> _ProductID;
         private SqlForeignKeyColumn<ProductPhoto> _ProductPhotoID;

@@ -43,14 +43,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 			: this()
 		{
 		}
-		/// <summary>
-		/// The finalizer decrements the per-type count, which therefore depends on garbage
-		/// collection timing.
-		/// </summary>
-		~ProductCostHistory()
-		{
-			InstanceCount--;
-		}
 #endregion Constructors/Destructor
 	}
 }

@@ -52,11 +52,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 		public ProductSubcategory(int? id) : this()
 		{}
 
-		/// <summary>
-		/// Lowers the count only when the garbage collector finalizes the object, not when it goes
-		/// out of scope.
-		/// </summary>
-		~ProductSubcategory()
-		{InstanceCount--;}
 	}
 }

@@ -21,7 +21,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 			: base("UnitMeasure", "UnitMeasure", "7", "Production")
 		{
 			InstanceCount++;
-			// Names run per type, so the second live instance is "Production_UnitMeasure_2".
+			// Names run per type, so the second instance is "Production_UnitMeasure_2".
 			instanceName = schema_name+"_"+name+"_"+InstanceCount;
 			// The code is declared with size 6 and a case and accent sensitive collation.
 			_UnitMeasureCode = new SqlColumn<string>(this, default(string), "UnitMeasureCode", 6, 0, "Latin1_General_100_CS_AS", false, false, false, false);
@@ -31,13 +31,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 		public UnitMeasure(int? id)
 			: this()
 		{
-		}
-		/// <summary>
-		/// The count falls only when the finalizer runs, so it can trail the live instance count.
-		/// </summary>
-		~UnitMeasure()
-		{
-			InstanceCount--;
 		}
 #endregion Constructors/Destructor
 	}

@@ -49,9 +49,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// </summary>
         public TransactionHistory(System.Nullable<int> id):this(){
         }
-        ~TransactionHistory(){
-    InstanceCount--;
-        }
         static int InstanceCount=0;
         }
 }

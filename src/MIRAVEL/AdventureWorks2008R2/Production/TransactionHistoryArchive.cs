@@ -33,7 +33,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
             }
         }
        /// <summary>
-       /// Per-class static count used to make each instanceName distinct among live objects.
+       /// Per-class static count used to make each instanceName distinct.
        /// </summary>
        private static int InstanceCount = 0;
 
@@ -70,13 +70,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         /// Accepts an id for call-site symmetry with the other tables; the value is not read.
         /// </summary>
         public TransactionHistoryArchive(int? id) : this() { }
-         /// <summary>
-         /// Lowers the shared count when the collector finalizes the object, so counts shrink late
-         /// and unpredictably.
-         /// </summary>
-         ~TransactionHistoryArchive()
-         {
-         InstanceCount--;
-         }
    }
 }

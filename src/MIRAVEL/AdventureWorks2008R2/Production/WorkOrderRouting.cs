@@ -112,10 +112,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
         {
 
         }
-  		~WorkOrderRouting()
-		{
-			InstanceCount--;
-		}
         private static int InstanceCount = 0;
 	}
 

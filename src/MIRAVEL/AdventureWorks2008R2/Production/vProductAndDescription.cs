@@ -9,7 +9,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
     {
 
         /// <summary>
-        /// Counts live instances to number instance names; the finalizer lowers it.
+        /// Counts instances to number instance names; it only rises.
         /// </summary>
         private static int InstanceCount;
 
@@ -33,7 +33,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
             "Production")
         {
             InstanceCount++;
-            // Example: the second live instance is named "Production_vProductAndDescription_2".
+            // Example: the second instance is named "Production_vProductAndDescription_2".
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
              _ProductID = new SqlColumn<int?>    (this, null, "ProductID", 4, 10, "", false, false, false, false);
              _Name = new SqlColumn<string>  (this, null, "Name", 100, 0, "Latin1_General_100_CS_AS", false, false, false, false);
@@ -42,11 +42,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
              _Description = new SqlColumn<string>  (this, null, "Description", 800, 0, "Latin1_General_100_CS_AS", false, false, false, false);
         }
 
-        /// <summary>
-        /// Lowers the instance count when an instance is collected.
-        /// </summary>
-        ~vProductAndDescription() 
-        { InstanceCount--; }
     }
 
 

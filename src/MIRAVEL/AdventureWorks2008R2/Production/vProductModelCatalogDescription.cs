@@ -135,8 +135,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
     	get { return _ModifiedDate; }
     }
     	/// <summary>
-    	/// Counts live instances of this class only; it feeds the numeric suffix of instanceName,
-    	/// so two live objects get distinct names such as
+    	/// Counts the instances of this class only; it feeds the numeric suffix of instanceName,
+    	/// so two objects get distinct names such as
     	/// Production_vProductModelCatalogDescription_1 and _2.
     	/// </summary>
     	private static int InstanceCount = 0;
@@ -191,13 +191,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 		_rowguid = new SqlColumn<Guid?>(this, default(Guid?), "rowguid", 16, 0, "", false, false, false, false);
 		_ModifiedDate = new SqlColumn<DateTime?>(this, default(DateTime?), "ModifiedDate", 8, 23, "", false, false, false, false);
     }
-	/// <summary>
-	/// The finalizer lowers the count only when the garbage collector runs it, so after objects are
-	/// dropped the next suffix can repeat one already handed out.
-	/// </summary>
-	~vProductModelCatalogDescription()
-	{ 
-		InstanceCount--; 
-	}
   }
 }

@@ -151,8 +151,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 		{
 			// Raised before use so the first name ends in 1.
 			InstanceCount = (InstanceCount + 1);
-			// For example, "Production_vProductModelInstructions_1". Numbers can repeat after
-			// finalizers have run.
+			// For example, "Production_vProductModelInstructions_1". Numbers are not issued
+			// twice.
 			this.instanceName = ((schema_name + ("_" + (name + ("_" + InstanceCount.ToString()))))
 						);
 			// The third flag is set here, as on ShoppingCartItemID, and on no other column in this
@@ -188,12 +188,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 		}
 	
 	
-		/// <summary>
-		/// The counter falls only when the garbage collector finalizes an instance.
-		/// </summary>
-		~vProductModelInstructions()
-		{
-			InstanceCount = (InstanceCount - 1);
-		}
 	}
 }

@@ -156,7 +156,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
 			// Incremented before the name is formed so names start at 1.
 			InstanceCount = (InstanceCount + 1);
 			// For example, the first instance is named "Purchasing_ProductVendor_1". The number
-			// can recur once finalizers have lowered the counter.
+			// is not given out again.
 			this.instanceName = ((schema_name + ("_" + (name + ("_" + InstanceCount.ToString()))))
 						);
 			this._ProductID = new SqlForeignKeyColumn<MIRAVEL.AdventureWorks2008R2.Production.Product>(this, null, "ProductID", 4, 10, 
@@ -200,12 +200,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
 		}
 	
 	
-		/// <summary>
-		/// Lowers the class counter when the garbage collector reclaims an instance.
-		/// </summary>
-		~ProductVendor()
-		{
-			InstanceCount = (InstanceCount - 1);
-		}
 	}
 }

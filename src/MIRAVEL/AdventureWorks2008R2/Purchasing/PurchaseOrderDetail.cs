@@ -158,13 +158,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
         {
         }
 
-        ~PurchaseOrderDetail()
-        {
-            // The decrement depends on the garbage collector and can come long after the object is
-            // last used.
-            InstanceCount--;
-        }
-
         private static int InstanceCount = 0;
     }
 }

@@ -34,7 +34,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
 			: base("Vendor", "Vendor", "8", "Purchasing")
 		{
 			InstanceCount++;
-			// Gives each live Vendor a name such as "Purchasing_Vendor_1", taken from the per-type
+			// Gives each Vendor a name such as "Purchasing_Vendor_1", taken from the per-type
 			// counter.
 			instanceName = schema_name+"_"+name+"_"+InstanceCount;
 			_BusinessEntityID = new SqlForeignKeyColumn<MIRAVEL.AdventureWorks2008R2.Person.BusinessEntity>(this, default(int?), "BusinessEntityID", 4, 10, "", false);
@@ -54,13 +54,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
 		public Vendor(int? id)
 			: this()
 		{
-		}
-		/// <summary>
-		/// Decrements the shared count when the garbage collector finalizes an instance.
-		/// </summary>
-		~Vendor()
-		{
-			InstanceCount--;
 		}
 #endregion Constructors/Destructor
 	}

@@ -57,7 +57,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
             : base("ShipMethod", "ShipMethod", "8", "Purchasing")
         {
             InstanceCount++;
-            // The suffix is the static count of live instances, e.g. "Purchasing_ShipMethod_2" for
+            // The suffix is the static count of instances, e.g. "Purchasing_ShipMethod_2" for
             // the second one.
             instanceName = schema_name + "_" + name + "_" + InstanceCount;
 
@@ -80,13 +80,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
         {
         }
 
-        /// <summary>
-        /// Decremented only on finalization, so the count trails instances that are no longer in
-        /// use.
-        /// </summary>
-        ~ShipMethod()
-        {
-            InstanceCount--;
-        }
     }
 }

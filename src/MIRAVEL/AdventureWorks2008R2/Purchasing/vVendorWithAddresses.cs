@@ -10,7 +10,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
     {
 
         /// <summary>
-        /// Counts live instances to number instance names; the finalizer lowers it.
+        /// Counts instances to number instance names; it only rises.
         /// </summary>
         private static int InstanceCount;
 
@@ -56,11 +56,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
             _CountryRegionName     = new SqlColumn<string>  (this, null, "CountryRegionName", 100, 0, "Latin1_General_100_CS_AS", false, false, false, false);
         }
 
-        /// <summary>
-        /// Lowers the instance count when an instance is collected.
-        /// </summary>
-        ~vVendorWithAddresses() 
-        { InstanceCount--; }
     }
 
 

@@ -51,14 +51,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         {
 
         }
-  		/// <summary>
-  		/// The finalizer lowers the static count so later instances of this class can reuse the
-  		/// number.
-  		/// </summary>
-  		~CountryRegionCurrency()
-		{
-			InstanceCount--;
-		}
         private static int InstanceCount = 0;
 	}
 

@@ -46,8 +46,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             : base("CreditCard", "CreditCard", "9", "Sales")
         {
             InstanceCount++;
-            // Names look like "Sales_CreditCard_3", and the count drops only when the finalizer
-            // runs.
+            // Names look like "Sales_CreditCard_3", and the count never drops.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 
               _CreditCardID = new SqlColumn
@@ -74,10 +73,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         {
 
         }
-  		~CreditCard()
-		{
-			InstanceCount--;
-		}
         private static int InstanceCount = 0;
 	}
 

@@ -23,7 +23,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             }
         }
        /// <summary>
-       /// Counts constructions minus finalizations for this class only; other tables keep their own
+       /// Counts constructions for this class only; other tables keep their own
        /// counts.
        /// </summary>
        private static int InstanceCount = 0;
@@ -46,9 +46,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// The id value is ignored, so this gives the same result as new Currency().
         /// </summary>
         public Currency(int? id) : this() { }
-         ~Currency()
-         {
-         InstanceCount--;
-         }
    }
 }

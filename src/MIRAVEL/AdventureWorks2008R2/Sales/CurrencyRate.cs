@@ -48,9 +48,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// </summary>
         public CurrencyRate(System.Nullable<int> id):this(){
         }
-        ~CurrencyRate(){
-    InstanceCount--;
-        }
         static int InstanceCount=0;
         }
 }

@@ -39,7 +39,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         public PersonCreditCard() : base(@"PersonCreditCard", "PersonCreditCard", "9", "Sales")
         {
             InstanceCount++;
-            // Example: with two live instances the next one is named from schema "Sales" as
+            // Example: after two instances the next one is named from schema "Sales" as
             // Sales_PersonCreditCard_3 once schema_name and name hold those values.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             _BusinessEntityID = new SqlForeignKeyColumn<Person.Person>(this, null, "BusinessEntityID", 4, 10);
@@ -48,9 +48,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         }
 
         public PersonCreditCard(int? id) : this() { }
-         ~PersonCreditCard()
-         {
-         InstanceCount--;
-         }
    }
 }

@@ -95,10 +95,9 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// </summary>
         public SalesOrderDetail() : base("SalesOrderDetail", "SalesOrderDetail", "9", "Sales")
         {
-            // Per-class shared counter, decremented only by the finalizer.
+            // Per-class shared counter; it only rises.
             InstanceCount++;
-            // Instance names can be reused after an earlier instance is finalized, because the
-            // counter is lowered there.
+            // Instance names are not reused, because the counter is never lowered.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             _SalesOrderID = new SqlForeignKeyColumn<SalesOrderHeader>(this, new System.Nullable<int>(), "SalesOrderID", 4, 10, "", false);
             _SalesOrderDetailID = new SqlColumn<System.Nullable<int>>(this, new System.Nullable<int>(), "SalesOrderDetailID", 4, 10, "", false, false, true);
@@ -122,10 +121,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// </summary>
         public SalesOrderDetail(System.Nullable<int> id) : this()
         {
-        }
-        ~SalesOrderDetail()
-        {
-            InstanceCount--;
         }
         private SqlForeignKeyColumn<SalesOrderHeader> _SalesOrderID;
         private SqlColumn<System.Nullable<int>> _SalesOrderDetailID;

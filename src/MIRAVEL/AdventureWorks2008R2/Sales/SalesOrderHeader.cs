@@ -58,7 +58,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         }
        /// <summary>
        /// Static, so it is shared by all SalesOrderHeader objects. It goes up in the constructor
-       /// and down only when the finalizer runs.
+       /// and never down.
        /// </summary>
        private static int InstanceCount = 0;
 
@@ -96,10 +96,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// </summary>
         public SalesOrderHeader() : base(@"SalesOrderHeader", "SalesOrderHeader", "9", "Sales")
         {
-            // Increment before building the name so the first instance gets suffix 1. Because the
-            // finalizer lowers the count, a later instance can repeat a suffix already used. For
-            // example, counts 1 and 2, then one is finalized, then a new one is named again with
-            // 2.
+            // Increment before building the name so the first instance gets suffix 1. The count
+            // never drops, so no suffix is used twice.
             InstanceCount++;
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             // All columns receive this table as owner, so each column belongs to exactly one table
@@ -139,13 +137,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// parameterless constructor.
         /// </summary>
         public SalesOrderHeader(int? id) : this() { }
-         /// <summary>
-         /// Runs on the garbage collector's schedule, not when the object goes out of use.
-         /// InstanceCount therefore can stay higher than the number of objects still referenced.
-         /// </summary>
-         ~SalesOrderHeader()
-         {
-         InstanceCount--;
-         }
    }
 }

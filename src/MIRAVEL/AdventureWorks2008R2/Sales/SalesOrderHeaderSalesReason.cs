@@ -75,13 +75,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 		{
 		}
 
-		~SalesOrderHeaderSalesReason()
-		{
-		    // Decrements on finalization, so a later instance can reuse a number that an earlier
-		    // live one already holds.
-		    InstanceCount--;
-		}
-
 		private static int InstanceCount = 0;
     }
 }

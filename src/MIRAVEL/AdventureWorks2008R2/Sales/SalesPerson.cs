@@ -56,11 +56,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             /// </summary>
             public SalesPerson(Nullable<int> id) : this() { }
         #region destructor
-            /// <summary>
-            /// Each finalized instance lowers the shared counter, so later instance names may reuse
-            /// numbers still held by live objects.
-            /// </summary>
-            ~SalesPerson() { InstanceCount--; }
             private static int InstanceCount = 0;
         #endregion
     }

@@ -51,12 +51,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales {
             : this()
         {
         }
-        ~SalesReason()
-        {
-            // The counter drops only when the garbage collector finalizes an instance, so a new
-            // instance number can repeat one still in use.
-            InstanceCount--;
-        }
 
         static int InstanceCount = 0;
 

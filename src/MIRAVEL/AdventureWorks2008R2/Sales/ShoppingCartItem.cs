@@ -97,8 +97,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 		{
 			// Raised first so the name below uses the new count.
 			InstanceCount = (InstanceCount + 1);
-			// For example, "Sales_ShoppingCartItem_1". The number can be reused after finalization
-			// lowers the counter.
+			// For example, "Sales_ShoppingCartItem_1". The number is not given out again.
 			this.instanceName = ((schema_name + ("_" + (name + ("_" + InstanceCount.ToString()))))
 						);
 			// The third flag is true only on this column in this table, which sets it apart from
@@ -129,13 +128,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 		}
 	
 	
-		/// <summary>
-		/// Finalizer timing is set by the garbage collector, so the counter is only an approximate
-		/// count of live instances.
-		/// </summary>
-		~ShoppingCartItem()
-		{
-			InstanceCount = (InstanceCount - 1);
-		}
 	}
 }

@@ -95,10 +95,9 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// </summary>
         public SpecialOffer() : base("SpecialOffer", "SpecialOffer", "9", "Sales")
         {
-            // Shared counter for this class. It rises here and falls only in the finalizer.
+            // Shared counter for this class. It rises here and never falls.
             InstanceCount++;
-            // The name joins schema, table name and counter. It can repeat once an earlier
-            // instance has been finalized and the counter has dropped.
+            // The name joins schema, table name and counter, so no two instances share it.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             _SpecialOfferID = new SqlColumn<System.Nullable<int>>(this, new System.Nullable<int>(), "SpecialOfferID", 4, 10, "", false, false, true);
             _Description = new SqlColumn<string>(this, null, "Description", 510, 0, "Latin1_General_100_CS_AS", false, false, false);
@@ -120,13 +119,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// </summary>
         public SpecialOffer(System.Nullable<int> id) : this()
         {
-        }
-        /// <summary>
-        /// Finalizer-driven decrement, so the count trails the live objects until collection.
-        /// </summary>
-        ~SpecialOffer()
-        {
-            InstanceCount--;
         }
         private SqlColumn<System.Nullable<int>> _SpecialOfferID;
         private SqlColumn<string> _Description;

@@ -23,8 +23,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             public SpecialOfferProduct() : base("SpecialOfferProduct", "SpecialOfferProduct", "9", "Sales")
             {
                 // The counter increments before the name is built, so the first instance is named
-                // "Sales_SpecialOfferProduct_1". Names can repeat after the finalizer decrements
-                // the counter.
+                // "Sales_SpecialOfferProduct_1". Names do not repeat.
                 InstanceCount++;
                 instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
                 this._SpecialOfferID = new DBOMSqlSharp.SqlForeignKeyColumn<SpecialOffer>(this, null, "SpecialOfferID", 4, 10, "", false);
@@ -40,11 +39,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             /// </summary>
             public SpecialOfferProduct(Nullable<int> id) : this() { }
         #region destructor
-            /// <summary>
-            /// This decrement runs on the finalizer thread and is not synchronized with the
-            /// increment in the constructor.
-            /// </summary>
-            ~SpecialOfferProduct() { InstanceCount--; }
             private static int InstanceCount = 0;
         #endregion
     }

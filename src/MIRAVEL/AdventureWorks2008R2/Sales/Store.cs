@@ -95,8 +95,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 		public Store() : 
 				base("Store", "Store", "9", "Sales")
 		{
-			// For example, the first instance is named "Sales_Store_1". The number can repeat
-			// after a finalizer has lowered the counter.
+			// For example, the first instance is named "Sales_Store_1". The number is not given
+			// out again.
 			InstanceCount = (InstanceCount + 1);
 			this.instanceName = ((schema_name + ("_" + (name + ("_" + InstanceCount.ToString()))))
 						);
@@ -127,12 +127,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 		}
 	
 	
-		/// <summary>
-		/// Lowers the shared counter when the garbage collector reclaims an instance.
-		/// </summary>
-		~Store()
-		{
-			InstanceCount = (InstanceCount - 1);
-		}
 	}
 }

@@ -32,10 +32,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             __2003 = new SqlColumn<decimal?>(this, default(decimal?), "_2003", 8, 19, "", false, true, false, false);
             __2004 = new SqlColumn<decimal?>(this, default(decimal?), "_2004", 8, 19, "", false, true, false, false);
         }
-        ~vSalesPersonSalesByFiscalYears()
-        {
-            InstanceCount--;
-        }
 
         public SqlColumn<int?>SalesPersonID
         {

@@ -145,14 +145,11 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         /// </summary>
         public vIndividualCustomer() : base("vIndividualCustomer", "vIndividualCustomer", "9", "Sales")
         {
-            // The counter is shared by all instances of this class. It goes up here and only comes
-            // down in the finalizer, so it counts instances not yet finalized, not instances still
-            // in use.
+            // The counter is shared by all instances of this class. It goes up here and never comes
+            // down, so it counts every instance made.
             InstanceCount++;
             // The name is schema, view name and counter joined by underscores, for example
-            // schema_name_name_3. Because the finalizer lowers the counter, names can repeat:
-            // create two (…_1, …_2), let one be finalized (counter 1), and the next instance is
-            // …_2 again.
+            // schema_name_name_3, so no two instances share it.
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             // BusinessEntityID and EmailPromotion are the only numeric columns here. They pass an
             // empty collation where the text columns pass Latin1_General_100_CS_AS.
@@ -179,14 +176,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             // The XML column takes only an owner, an initial value, a name and one flag, with no
             // size or collation.
             _Demographics = new SqlXmlColumn(this, null, "Demographics", true);
-        }
-        /// <summary>
-        /// Runs only when the garbage collector finalizes the object, so the counter drops at an
-        /// unpredictable time after the last reference is gone.
-        /// </summary>
-        ~vIndividualCustomer()
-        {
-            InstanceCount--;
         }
         private SqlColumn<System.Nullable<int>> _BusinessEntityID;
         private SqlColumn<string> _Title;

@@ -178,8 +178,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 			// The counter must be raised before the name is built so the first instance gets 1.
 			InstanceCount = (InstanceCount + 1);
 			// For example, the first instance is named "Sales_vPersonDemographics_1". The
-			// finalizer lowers the counter, so a later instance can receive a number already given
-			// out.
+			// counter never drops, so no number is given out twice.
 			this.instanceName = ((schema_name + ("_" + (name + ("_" + InstanceCount.ToString()))))
 						);
 			// The two numbers are the size and precision. For example, 4 and 10 match a SQL Server
@@ -218,13 +217,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 		}
 	
 	
-		/// <summary>
-		/// Runs only when the garbage collector finalizes the object, so the count can lag behind
-		/// the number of live instances.
-		/// </summary>
-		~vPersonDemographics()
-		{
-			InstanceCount = (InstanceCount - 1);
-		}
 	}
 }

@@ -64,11 +64,10 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
     /// </summary>
     public vSalesPerson():base("vSalesPerson","vSalesPerson","9","Sales"){
     // The counter is incremented before the name is built, so the first instance is suffixed 1.
-    // Two live instances give Sales_vSalesPerson_1 and Sales_vSalesPerson_2.
+    // Two instances give Sales_vSalesPerson_1 and Sales_vSalesPerson_2.
     InstanceCount++;
-    // Once an earlier instance is finalized the count drops, so a later instance can reuse a name
-    // still held by a live one. The ++ and -- are not atomic, so the count can also drift under
-    // concurrent use.
+    // The count never drops, so a later instance never takes an earlier one's name. The ++ is
+    // not atomic, so construction on several threads at once can still give one name twice.
     instanceName=schema_name+"_"+name+"_"+InstanceCount.ToString();
     // The two numbers after the column name run size then precision, so 4,10 reads as a 4-byte
     // integer of 10 digits.
@@ -99,13 +98,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
     _SalesQuota=new DBOMSqlSharp.SqlColumn<System.Nullable<decimal>>(this,null,"SalesQuota",8,19,"",false,true,false,false);
     _SalesYTD=new DBOMSqlSharp.SqlColumn<System.Nullable<decimal>>(this,null,"SalesYTD",8,19,"",false,false,false,false);
     _SalesLastYear=new DBOMSqlSharp.SqlColumn<System.Nullable<decimal>>(this,null,"SalesLastYear",8,19,"",false,false,false,false);
-        }
-        /// <summary>
-        /// Finalizer timing is up to the garbage collector, so InstanceCount counts instances not
-        /// yet collected, not instances in use.
-        /// </summary>
-        ~vSalesPerson(){
-    InstanceCount--;
         }
         /// <summary>
         /// Each class has its own counter, so name suffixes are numbered per table or view.

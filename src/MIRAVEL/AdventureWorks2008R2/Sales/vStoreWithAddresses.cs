@@ -73,10 +73,10 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
         public vStoreWithAddresses()
             : base("vStoreWithAddresses", "vStoreWithAddresses", "9", "Sales")
         {
-            // InstanceCount is static and shared by every instance of this view, and neither the
-            // increment nor the decrement is synchronized.
+            // InstanceCount is static and shared by every instance of this view, and the increment
+            // is not synchronized.
             InstanceCount++;
-            // With schema "Sales" and the view name, the third live instance gets
+            // With schema "Sales" and the view name, the third instance gets
             // "Sales_vStoreWithAddresses_3".
             instanceName = schema_name + "_" + name + "_" + InstanceCount;
 
@@ -92,13 +92,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             _CountryRegionName = new SqlColumn<string>(this, null, "CountryRegionName", 100, 0, "Latin1_General_100_CS_AS", false, false, false, false);
         }
 
-        /// <summary>
-        /// The count drops only when the garbage collector finalizes an instance, so a new instance
-        /// can reuse the suffix of a live one.
-        /// </summary>
-        ~vStoreWithAddresses()
-        {
-            InstanceCount--;
-        }
     }
 }

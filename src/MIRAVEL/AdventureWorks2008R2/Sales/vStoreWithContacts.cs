@@ -41,7 +41,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 		}
 		
 		/// <summary>
-		/// Counts live instances so that each one gets a numbered instanceName, for example
+		/// Counts instances so that each one gets a numbered instanceName, for example
 		/// "Sales_vStoreWithContacts_1", which drives alias generation.
 		/// </summary>
 		static int InstanceCount = 0;
@@ -67,11 +67,5 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
 			_EmailPromotion = new SqlColumn<int?>(this,null,"EmailPromotion",4,10,"",false,false,false,false);
 		}
 
-		/// <summary>
-		/// The count goes down only when the finalizer runs, so later instances can get a number
-		/// that a live instance already has.
-		/// </summary>
-		~vStoreWithContacts()
-		{InstanceCount--;}
 	}
 }

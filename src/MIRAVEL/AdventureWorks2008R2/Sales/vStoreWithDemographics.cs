@@ -10,8 +10,8 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
     {
 
         /// <summary>
-        /// Counts live instances to number instance names; the finalizer lowers it, so a number can
-        /// repeat after an instance is collected.
+        /// Counts instances to number instance names; it only rises, so a number does not
+        /// repeat.
         /// </summary>
         private static int InstanceCount;
 
@@ -48,7 +48,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             : base("vStoreWithDemographics","vStoreWithDemographics","9","Sales") 
         {
             InstanceCount ++;
-            // Example: the third live instance is named "Sales_vStoreWithDemographics_3".
+            // Example: the third instance is named "Sales_vStoreWithDemographics_3".
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             // Arguments after the name follow the base column constructor order; only
             // BusinessEntityID and Name pass false in the sixth position, the other columns pass
@@ -68,11 +68,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             _NumberEmployees      = new SqlColumn<int?> (this, null, "NumberEmployees", 4, 10, "", false, true, false, false);
         }
 
-        /// <summary>
-        /// Lowers the instance count so later instance names reuse lower numbers.
-        /// </summary>
-        ~vStoreWithDemographics() 
-        { InstanceCount --; }
     }
 
 

@@ -50,13 +50,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
         #region InstanceCount
 
         private static int InstanceCount = 0;
-        /// <summary>
-        /// The counter is not thread-safe and only falls back when the finalizer runs.
-        /// </summary>
-        ~AWBuildVersion()
-        {
-            InstanceCount --;
-        }
 
         #endregion
     }

@@ -14,7 +14,7 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		#endregion
 
 		/// <summary>
-		/// Counter for the instance-name suffix; decremented only when an instance is finalized.
+		/// Counter for the instance-name suffix; it only rises.
 		/// </summary>
 		private static int InstanceCount = 0;
 
@@ -51,10 +51,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		public CubeExample(int? id)
 		: this()
 		{
-		}
-		~CubeExample()
-		{
-			InstanceCount--;
 		}
 		#endregion
         

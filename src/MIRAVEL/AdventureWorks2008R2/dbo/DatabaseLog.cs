@@ -95,13 +95,5 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
         {
         }
 
-        /// <summary>
-        /// The count drops only when the garbage collector finalizes the instance, so it may stay
-        /// high after objects fall out of use.
-        /// </summary>
-        ~DatabaseLog()
-        {
-            InstanceCount--;
-        }
     }
 }

@@ -50,12 +50,5 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
     /// </summary>
     public EmployeeOne(int? id): this()
     { }
-	/// <summary>
-	/// Decrements the count only at finalization, so suffixes can repeat after collection.
-	/// </summary>
-	~EmployeeOne()
-	{ 
-		InstanceCount--; 
-	}
   }
 }

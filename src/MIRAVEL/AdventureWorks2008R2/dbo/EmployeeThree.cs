@@ -24,8 +24,7 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
     
 
     /// <summary>
-    /// Shared static counter; lowered only by the finalizer, so instance-name suffixes can repeat
-    /// after a collection.
+    /// Shared static counter; it only rises, so instance-name suffixes do not repeat.
     /// </summary>
     private static int InstanceCount = 0;
 
@@ -54,14 +53,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
 
   }
 
-
-  /// <summary>
-  /// Lowers the shared count when the object is collected.
-  /// </summary>
-  ~EmployeeThree() {
-    InstanceCount--;
-    
-  }
 
 
  }

@@ -48,11 +48,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
 
 
         }
-        ~GetContactInformation()
-        {
-            // The counter is decremented only on finalization, so instance numbers can repeat.
-            InstanceCount--;
-        }
 
         static int InstanceCount = 0;
 

@@ -44,10 +44,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
         {
 
         }
-  		~Gloves()
-		{
-			InstanceCount--;
-		}
         private static int InstanceCount = 0;
 	}
 

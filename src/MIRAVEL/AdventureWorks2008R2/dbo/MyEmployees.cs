@@ -58,10 +58,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
             : this()
         {
         }
-        ~MyEmployees()
-        {
-            InstanceCount--;
-        }
 
         static int InstanceCount = 0;
 

@@ -21,7 +21,7 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 				base("MyTableVar", "MyTableVar", "1", "dbo")
 		{
 			InstanceCount++;
-			// The name is schema_table_count, e.g. "dbo_MyTableVar_1" for the first live instance.
+			// The name is schema_table_count, e.g. "dbo_MyTableVar_1" for the first instance.
 			instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
 			_EmpID = new DBOMSqlSharp.SqlColumn<int?>(this, null, "EmpID", 4, 10, "", false, false, false, false);
 			_NewVacationHours = new DBOMSqlSharp.SqlColumn<int?>(this, null, "NewVacationHours", 4, 10, "", false, true, false, false);
@@ -35,10 +35,5 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		{
 
 		}
-		/// <summary>
-		/// The count falls only on finalization, so a new instance can receive a name that another
-		/// live instance already holds.
-		/// </summary>
-		~MyTableVar() { InstanceCount--; }
 	}
 }

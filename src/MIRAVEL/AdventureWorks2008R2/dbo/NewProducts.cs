@@ -37,8 +37,8 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		#endregion
 
 		/// <summary>
-		/// Incremented in every constructor and decremented only by the finalizer, so the suffix in
-		/// instance names depends on collection timing.
+		/// Incremented in every constructor and never lowered, so the suffix in
+		/// instance names is not repeated.
 		/// </summary>
 		private static int InstanceCount = 0;
 
@@ -194,10 +194,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		public NewProducts(int? id)
 		: this()
 		{
-		}
-		~NewProducts()
-		{
-			InstanceCount--;
 		}
 		#endregion
         

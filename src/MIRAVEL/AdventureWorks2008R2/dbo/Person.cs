@@ -47,13 +47,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
             : this()
         {
         }
-        /// <summary>
-        /// The counter drops only when the garbage collector finalizes an instance.
-        /// </summary>
-        ~Person()
-        {
-            InstanceCount--;
-        }
 
         static int InstanceCount = 0;
 

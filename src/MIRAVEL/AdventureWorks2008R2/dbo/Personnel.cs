@@ -24,8 +24,8 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
     
 
     /// <summary>
-    /// Shared by all Personnel instances and lowered only by the finalizer, so it counts
-    /// uncollected objects.
+    /// Shared by all Personnel instances and never lowered, so it counts
+    /// every object made.
     /// </summary>
     private static int InstanceCount = 0;
 
@@ -54,14 +54,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
 
   }
 
-
-  /// <summary>
-  /// Runs at collection time, not when the object falls out of use.
-  /// </summary>
-  ~Personnel() {
-    InstanceCount--;
-    
-  }
 
 
  }

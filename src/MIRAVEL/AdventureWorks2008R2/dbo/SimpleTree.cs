@@ -44,10 +44,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
             : this()
         {
         }
-        ~SimpleTree()
-        {
-            InstanceCount--;
-        }
 
         static int InstanceCount = 0;
 

@@ -29,7 +29,7 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
         public T1() : base ("T1", "T1", "1", "dbo")
         {
             InstanceCount ++;
-            // With schema "dbo", the second live instance is named "dbo_T1_2".
+            // With schema "dbo", the second instance is named "dbo_T1_2".
             instanceName = schema_name + "_" + name + "_" + InstanceCount.ToString();
             _column_1 = new SqlColumn<String>(this, null, "column_1", 46, 0, "Latin1_General_100_CS_AS", false, true, false, true);
             _column_2 = new SqlColumn<String>(this, null, "column_2", 30, 0, "Latin1_General_100_CS_AS", false, true, false, false);
@@ -49,10 +49,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
         #region InstanceCount
 
         private static int InstanceCount = 0;
-        ~T1()
-        {
-            InstanceCount --;
-        }
 
         #endregion
     }

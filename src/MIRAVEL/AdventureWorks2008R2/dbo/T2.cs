@@ -39,10 +39,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo {
             : this()
         {
         }
-        ~T2()
-        {
-            InstanceCount--;
-        }
 
         static int InstanceCount = 0;
 

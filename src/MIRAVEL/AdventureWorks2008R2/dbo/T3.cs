@@ -13,7 +13,7 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
     {
 
         /// <summary>
-        /// Counts live T3 instances and numbers new ones. It is separate from the counters of other
+        /// Counts T3 instances and numbers new ones. It is separate from the counters of other
         /// generated classes.
         /// </summary>
         private static int InstanceCount = 0;
@@ -74,12 +74,5 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
         {
         }
         
-        /// <summary>
-        /// Lowers the shared counter when the collector finalizes this instance.
-        /// </summary>
-        ~T3()
-        {
-		         InstanceCount--;
-                 }
     }
 }

@@ -28,9 +28,5 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		{
 
 		}
-		/// <summary>
-		/// The count drops only when the finalizer runs, so names can repeat across instances.
-		/// </summary>
-		~Table1() { InstanceCount--; }
 	}
 }

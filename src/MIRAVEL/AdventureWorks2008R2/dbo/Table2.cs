@@ -41,9 +41,5 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
     /// </summary>
     public Table2(int? id): this()
     { }
-	~Table2()
-	{ 
-		InstanceCount--; 
-	}
   }
 }

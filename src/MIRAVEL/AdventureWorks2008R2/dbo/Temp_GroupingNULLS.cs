@@ -63,8 +63,7 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		{
 			// Incremented before the name so the first instance is numbered 1.
 			InstanceCount = (InstanceCount + 1);
-			// For example, "dbo_Temp_GroupingNULLS_1". A number can be issued again after
-			// finalization.
+			// For example, "dbo_Temp_GroupingNULLS_1". A number is not issued again.
 			this.instanceName = ((schema_name + ("_" + (name + ("_" + InstanceCount.ToString()))))
 						);
 			// All three columns are text with the same collation and the same flags, differing
@@ -87,12 +86,5 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		}
 	
 	
-		/// <summary>
-		/// Lowers the shared counter when the instance is finalized.
-		/// </summary>
-		~Temp_GroupingNULLS()
-		{
-			InstanceCount = (InstanceCount - 1);
-		}
 	}
 }

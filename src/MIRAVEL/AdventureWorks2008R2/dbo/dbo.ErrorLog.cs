@@ -42,7 +42,7 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		{
 			InstanceCount++;
 			// The instance name joins schema, table and the running count, so the third ErrorLog
-			// created while two are alive is named "dbo_ErrorLog_3".
+			// created is named "dbo_ErrorLog_3".
 			instanceName = schema_name+"_"+name+"_"+InstanceCount;
 			// ErrorLogID is the only column here built with the second flag set; size 4 and
 			// precision 10 match an int.
@@ -63,14 +63,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		public ErrorLog(int? id)
 			: this()
 		{
-		}
-		/// <summary>
-		/// The count drops only when the finalizer runs, so it can lag behind the number of
-		/// reachable instances.
-		/// </summary>
-		~ErrorLog()
-		{
-			InstanceCount--;
 		}
 #endregion Constructors/Destructor
 	}
