@@ -71,19 +71,19 @@ namespace DBOMSqlSharp
             get
             {
                 OnSqlStringIn(this, EventArgs.Empty);
-                string temp = Left.SqlString;
+                string left = Left.SqlString;
                 // A sum under a product, quotient or modulo needs brackets on the left: (a + b) * c,
                 // not a + b * c.
                 if (TypeIn(typeof(SqlMultiply), typeof(SqlDivide), typeof(SqlModulo)) && Left.TypeIn(typeof(SqlAdd), typeof(SqlSubtract)))
-                    temp = temp.InRoundBrackets();
-                string temp1 = Right.SqlString;
+                    left = left.InRoundBrackets();
+                string right = Right.SqlString;
                 // Right operands need brackets when the operator does not distribute: a - (b + c),
                 // a * (b - c), a * (b % c), a / (b * c), a / (b / c), a % (b + c). Plus, for
                 // example, leaves a + b - c bare because the value is the same.
                 if ((GetType() == typeof(SqlSubtract) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract))) || (GetType() == typeof(SqlMultiply) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlDivide), typeof(SqlModulo))) || (TypeIn(typeof(SqlDivide), typeof(SqlModulo)) && Right.TypeIn(typeof(SqlAdd), typeof(SqlSubtract), typeof(SqlMultiply), typeof(SqlDivide), typeof(SqlModulo))))
-                    temp1 = temp1.InRoundBrackets();
+                    right = right.InRoundBrackets();
 
-                string str = temp + " " + Operator + " " + temp1;
+                string str = left + " " + Operator + " " + right;
                 OnSqlStringOut(this, EventArgs.Empty);
                 return str;
             }

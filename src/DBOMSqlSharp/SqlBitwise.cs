@@ -145,8 +145,8 @@ namespace DBOMSqlSharp
                 // The in and out events bracket the rendering of both operands, so listeners see
                 // this operator's children nested inside it.
                 OnSqlStringIn(this, EventArgs.Empty);
-                string left = ((IBaseSqlObject)this.left).SqlString;
-                string right = ((IBaseSqlObject)this.right).SqlString;
+                string left = this.left.SqlString;
+                string right = this.right.SqlString;
                 // No parentheses are added, so a nested operand's precedence depends on its own
                 // rendering, e.g. "a & b | c".
                 string resultString = left + " " + this.Operator + " " + right;
@@ -160,7 +160,7 @@ namespace DBOMSqlSharp
             get
             {
                 OnSqlStringIn(this, EventArgs.Empty);
-                string html = ((IBaseSqlObject)this.left).HtmlString + " " + SqlCodeHtml.Operator(this.Operator) + " " + ((IBaseSqlObject)this.right).HtmlString;
+                string html = this.left.HtmlString + " " + SqlCodeHtml.Operator(this.Operator) + " " + this.right.HtmlString;
                 OnSqlStringOut(this, EventArgs.Empty);
                 return html;
             }

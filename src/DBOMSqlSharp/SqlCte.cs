@@ -73,13 +73,13 @@ namespace DBOMSqlSharp
             bool sm = base.Equals(other);
             // The cast throws if other is not a SqlCte. It also needs both ColumnNames to be
             // non-null for SequenceEqual.
-            SqlCte other1 = (SqlCte)other;
+            SqlCte cte = (SqlCte)other;
             return sm &&
-                this.ConnectionString == other1.ConnectionString &&
-                this.AliasName == other1.AliasName &&
-                this.CteName == other1.CteName &&
-                SqlComparer.EqualObjects(this.SubQuery, other1.SubQuery) &&
-                this.ColumnNames.SequenceEqual(other1.ColumnNames);
+                this.ConnectionString == cte.ConnectionString &&
+                this.AliasName == cte.AliasName &&
+                this.CteName == cte.CteName &&
+                SqlComparer.EqualObjects(this.SubQuery, cte.SubQuery) &&
+                this.ColumnNames.SequenceEqual(cte.ColumnNames);
         }
 
         /// <summary>
@@ -137,11 +137,11 @@ namespace DBOMSqlSharp
             if (SubQuery != null)
                 if (SubQuery is ISqlScope)
                     if (types.Any(t => SubQuery.GetType() == t || SubQuery.GetType().IsSubclassOf(t)))
-                        yield return (ISqlFrom)SubQuery;
+                        yield return SubQuery;
 
             if (SubQuery != null)
                 if (!(SubQuery is ISqlScope) || inScopes)
-                    foreach (ISqlFrom f in ((ISqlFrom)SubQuery).DataSources(inScopes, types))
+                    foreach (ISqlFrom f in SubQuery.DataSources(inScopes, types))
                         yield return f;
         }
 

@@ -2,7 +2,7 @@ using System;
 
 namespace DBOMSqlSharp
 {
-	#region Scalar systemfunction &  built in funciones
+	#region Scalar systemfunction &  built in functions
 		/// <summary>
 		/// Fixed overloads cover two to five arguments; further arguments go through Add, which
 		/// appends after the ones given to the constructor, so argument order equals call order.
