@@ -1,4 +1,3 @@
-using System.Windows.Forms;
 using DBOMSqlSharp;
 
 namespace MIRAVEL.AdventureWorks2008R2.HumanResources

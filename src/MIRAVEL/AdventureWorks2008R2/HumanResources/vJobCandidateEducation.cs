@@ -1,6 +1,5 @@
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
 
 using DBOMSqlSharp;
 using MIRAVEL.AdventureWorks2008R2;

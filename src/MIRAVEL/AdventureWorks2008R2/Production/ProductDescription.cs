@@ -1,5 +1,4 @@
 using System;
-using System.Windows.Forms;
 using DBOMSqlSharp;
 namespace MIRAVEL.AdventureWorks2008R2.Production
 {

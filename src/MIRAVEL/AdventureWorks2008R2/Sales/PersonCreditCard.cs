@@ -2,7 +2,6 @@
 using MIRAVEL;
 using System;
 using System.Data.SqlClient;
-using System.Windows.Forms;
 using DBOMSqlSharp;
 using System.Linq.Expressions;
 using MIRAVEL.AdventureWorks2008R2.Person;

@@ -55,7 +55,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             /// without it.
             /// </summary>
             public SalesPerson(Nullable<int> id) : this() { }
-        #region destructor
+        #region Instance counter
             private static int InstanceCount = 0;
         #endregion
     }

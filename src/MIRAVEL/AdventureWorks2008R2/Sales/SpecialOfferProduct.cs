@@ -38,7 +38,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Sales
             /// constructor.
             /// </summary>
             public SpecialOfferProduct(Nullable<int> id) : this() { }
-        #region destructor
+        #region Instance counter
             private static int InstanceCount = 0;
         #endregion
     }

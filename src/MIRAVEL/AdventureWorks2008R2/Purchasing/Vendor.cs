@@ -28,7 +28,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
 		public SqlColumn<DateTime?> ModifiedDate { get { return _ModifiedDate; } }
 #endregion Columns
 		private static int InstanceCount = 0;
-#region Constructors/Destructor
+#region Constructors
 		public override string ConnectionString { get => MIRAVELServer.ConnectionString; }
 		public Vendor()
 			: base("Vendor", "Vendor", "8", "Purchasing")
@@ -55,6 +55,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Purchasing
 			: this()
 		{
 		}
-#endregion Constructors/Destructor
+#endregion Constructors
 	}
 }

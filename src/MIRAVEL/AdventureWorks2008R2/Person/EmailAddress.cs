@@ -22,7 +22,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
 		public SqlColumn<DateTime?> ModifiedDate { get { return _ModifiedDate; } }
 #endregion Columns
 		private static int InstanceCount = 0;
-#region Constructors/Destructor
+#region Constructors
 		public override string ConnectionString { get => MIRAVELServer.ConnectionString; }
 		public EmailAddress()
 			: base("EmailAddress", "EmailAddress", "6", "Person")
@@ -45,6 +45,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
 			: this()
 		{
 		}
-#endregion Constructors/Destructor
+#endregion Constructors
 	}
 }

@@ -1,5 +1,4 @@
 using DBOMSqlSharp;
-using DS = System.Data;
 
 
 namespace MIRAVEL.AdventureWorks2008R2.HumanResources

@@ -24,7 +24,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
 		public SqlColumn<string> CountryRegionName { get { return _CountryRegionName; } }
 #endregion Columns
 		private static int InstanceCount = 0;
-#region Constructors/Destructor
+#region Constructors
 		public override string ConnectionString { get => MIRAVELServer.ConnectionString; }
 		public vStateProvinceCountryRegion()
 			: base("vStateProvinceCountryRegion", "vStateProvinceCountryRegion", "6", "Person")
@@ -44,6 +44,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Person
 			_CountryRegionCode = new SqlColumn<string>(this, default(string), "CountryRegionCode", 6, 0, "Latin1_General_100_CS_AS", false, false, false, false);
 			_CountryRegionName = new SqlColumn<string>(this, default(string), "CountryRegionName", 100, 0, "Latin1_General_100_CS_AS", false, false, false, false);
 		}
-#endregion Constructors/Destructor
+#endregion Constructors
 	}
 }

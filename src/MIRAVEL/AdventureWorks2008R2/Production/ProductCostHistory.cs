@@ -19,7 +19,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 		public SqlColumn<DateTime?> ModifiedDate { get { return _ModifiedDate; } }
 #endregion Columns
 		private static int InstanceCount = 0;
-#region Constructors/Destructor
+#region Constructors
 		public override string ConnectionString { get => MIRAVELServer.ConnectionString; }
 		public ProductCostHistory()
 			: base("ProductCostHistory", "ProductCostHistory", "7", "Production")
@@ -43,6 +43,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 			: this()
 		{
 		}
-#endregion Constructors/Destructor
+#endregion Constructors
 	}
 }

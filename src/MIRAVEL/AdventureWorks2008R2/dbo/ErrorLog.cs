@@ -27,7 +27,7 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 		public SqlColumn<string> ErrorMessage { get { return _ErrorMessage; } }
 #endregion Columns
 		private static int InstanceCount = 0;
-#region Constructors/Destructor
+#region Constructors
 		/// <summary>
 		/// All tables of this database take their connection string from the server class rather
 		/// than per instance.
@@ -64,6 +64,6 @@ namespace MIRAVEL.AdventureWorks2008R2.dbo
 			: this()
 		{
 		}
-#endregion Constructors/Destructor
+#endregion Constructors
 	}
 }

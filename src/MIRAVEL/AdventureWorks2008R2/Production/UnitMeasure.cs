@@ -15,7 +15,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 		public SqlColumn<DateTime?> ModifiedDate { get { return _ModifiedDate; } }
 #endregion Columns
 		private static int InstanceCount = 0;
-#region Constructors/Destructor
+#region Constructors
 		public override string ConnectionString { get => MIRAVELServer.ConnectionString; }
 		public UnitMeasure()
 			: base("UnitMeasure", "UnitMeasure", "7", "Production")
@@ -32,6 +32,6 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
 			: this()
 		{
 		}
-#endregion Constructors/Destructor
+#endregion Constructors
 	}
 }

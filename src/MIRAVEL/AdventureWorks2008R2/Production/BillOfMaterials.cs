@@ -1,5 +1,4 @@
 using DBOMSqlSharp;
-using DS = System.Data;
 
 
 namespace MIRAVEL.AdventureWorks2008R2.Production
@@ -38,7 +37,7 @@ namespace MIRAVEL.AdventureWorks2008R2.Production
             _ModifiedDate = new SqlColumn<System.DateTime?>(this, default(System.DateTime?), "ModifiedDate", 8, 23, "", false, false, false, false);
         }
 
-        // Primary Key Constractor
+        // Primary Key Constructor
         public BillOfMaterials(int? id):this()
         {
             
