@@ -1,9 +1,6 @@
 namespace DBOMSqlSharp_AdventureWorks2008R2
 {
     using System.Windows.Forms;
-    using System.Data.SqlClient;
-    using DBOMSqlSharp;
-    using System.Security.Cryptography;
 
     public partial class Main : Form
     {

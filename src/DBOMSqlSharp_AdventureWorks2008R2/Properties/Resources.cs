@@ -8,7 +8,7 @@ namespace DBOMSqlSharp_AdventureWorks2008R2.Properties
     internal static class Resources
     {
         /// <summary>
-        /// The HTML rendering of Main.4.cs, the file of the samples, made by the build.
+        /// The HTML rendering of Main.Samples.cs, the file of the samples, made by the build.
         /// </summary>
         internal static string MainFormCSharpCodes
         {

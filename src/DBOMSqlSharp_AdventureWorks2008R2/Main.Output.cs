@@ -10,21 +10,17 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
     {
         private string NodeString(SqlTreeNode node)
         {
-            string str = "";
-            if (node.Value is BaseSqlTable)
+            if (node.Value is BaseSqlTable table)
             {
                 // Tables are shown as schema.name alias, columns as alias.name, and any other node
                 // by its type name.
-                str = ((BaseSqlTable) node.Value).schema_name + "." + ((BaseSqlTable) node.Value).name + " " + ((BaseSqlTable) node.Value).AliasName;
-                return str;
+                return table.schema_name + "." + table.name + " " + table.AliasName;
             }
-            if (node.Value is BaseSqlColumn)
+            if (node.Value is BaseSqlColumn column)
             {
-                str = ((BaseSqlColumn) node.Value).Parent.AliasName + "." + ((BaseSqlColumn) node.Value).name;
-                return str;
+                return column.Parent.AliasName + "." + column.name;
             }
-            str = node.Value.GetType().Name;
-            return str;
+            return node.Value.GetType().Name;
         }
 
        private void ClearValues()
@@ -38,29 +34,27 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
         {
             // Two line breaks separate a block from earlier output. The first block written after
             // a clear gets none.
-            string str = (this.rtbSqlString.Text == "") ? "" : "\n\n";
-            string str2 = "";
+            string separator = (this.rtbSqlString.Text == "") ? "" : "\n\n";
+            string ruler = "";
             if (s == "-")
             {
                 // Aggregate throws on an empty sequence, so every Repeat count here is at least 1.
-                // 0xe2 is 226, which equals the width of a titled line for a short title: 20
-                // dashes, 3 spaces, title, 3 spaces, 200 minus title length.
-                str2 = Enumerable.Repeat<string>("-", 0xe2).Aggregate<string>((Func<string, string, string>) ((current, next) => (current + next)));
+                // 226 equals the width of a titled line for a short title: 20 dashes, 3 spaces,
+                // title, 3 spaces, 200 minus title length.
+                ruler = Enumerable.Repeat("-", 226).Aggregate((current, next) => current + next);
             }
             else
             {
                 // For a 10-character title the padding is 190 dashes. Titles of 200 characters or
                 // more get a single dash, because Aggregate needs a non-empty sequence.
-                str2 = Enumerable.Repeat<string>("-", 20).Aggregate<string>((Func<string, string, string>) ((current, next) => (current + next))) + "   " + s + "   " + Enumerable.Repeat<string>("-", (200 - s.Length <= 0) ? 1 : (200 - s.Length)).Aggregate<string>((Func<string, string, string>) ((current, next) => (current + next)));
+                ruler = Enumerable.Repeat("-", 20).Aggregate((current, next) => current + next) + "   " + s + "   " + Enumerable.Repeat("-", (200 - s.Length <= 0) ? 1 : (200 - s.Length)).Aggregate((current, next) => current + next);
             }
-            RichTextBox box = this.rtbSqlString;
-            box.Text = box.Text + str + str2;
-            this.trvExecution.Nodes.Add(str + str2);
+            this.rtbSqlString.Text += separator + ruler;
+            this.trvExecution.Nodes.Add(separator + ruler);
             // The code pane only shows text while a sample node is selected.
             if (this.trvMain.SelectedNode != null)
             {
-                WebBrowser browser = this.wbbCSharpCode;
-                browser.DocumentText = browser.DocumentText + str + str2;
+                this.wbbCSharpCode.DocumentText += separator + ruler;
             }
         }
 
@@ -74,10 +68,9 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
         /// <param name="sql">The SQL command; not printed</param>
         private void WriteValues(BaseSqlObject sqlObject, string sql = null)
         {
-            string str = (this.rtbSqlString.Text == "") ? "" : "\n\n";
-            RichTextBox box = this.rtbSqlString;
-            box.Text = box.Text + str + sqlObject.SqlString;
-            this.wbbSqlStringHtml.DocumentText = wbbSqlStringHtml.DocumentText + str + sqlObject.HtmlString;
+            string separator = (this.rtbSqlString.Text == "") ? "" : "\n\n";
+            this.rtbSqlString.Text += separator + sqlObject.SqlString;
+            this.wbbSqlStringHtml.DocumentText += separator + sqlObject.HtmlString;
 
 
             if (this.trvMain.SelectedNode != null)
@@ -124,7 +117,7 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
                     "</p>  <p class=MsoNormal><o:p>&nbsp;</o:p></p>" +
                     "</div></body></html>";
 
-                this.wbbCSharpCode.DocumentText = str + methodString;
+                this.wbbCSharpCode.DocumentText = separator + methodString;
             }
 
             // The statement tree is walked depth first without recursion: descend to the first
@@ -195,23 +188,20 @@ namespace DBOMSqlSharp_AdventureWorks2008R2
                 {
                     // Execution errors are appended to the SQL text box rather than thrown, so the
                     // generated SQL stays visible next to the message.
-                    RichTextBox box2 = this.rtbSqlString;
-                    box2.Text = box2.Text + "\n\nException occured when executing command\nmessage: " + exception.Message;
+                    this.rtbSqlString.Text += "\n\nException occured when executing command\nmessage: " + exception.Message;
                 }
             }
         }
 
         private void WriteException(BaseSqlException exception)
         {
-            string str = exception.GetType().Name + " occured";
-            string str2 = Enumerable.Repeat<string>("-", 20).Aggregate<string>((Func<string, string, string>) ((current, next) => (current + next))) + "   " + str + "   " + Enumerable.Repeat<string>("-", (200 - str.Length <= 0) ? 1 : (200 - str.Length)).Aggregate<string>((Func<string, string, string>) ((current, next) => (current + next))) + "\n\n" + exception.Message + "\n\n";
-            RichTextBox box = this.rtbSqlString;
-            box.Text = box.Text + str + "\n" + str2;
-            this.trvExecution.Nodes.Add(str + "\n" + str2);
+            string title = exception.GetType().Name + " occured";
+            string ruler = Enumerable.Repeat("-", 20).Aggregate((current, next) => current + next) + "   " + title + "   " + Enumerable.Repeat("-", (200 - title.Length <= 0) ? 1 : (200 - title.Length)).Aggregate((current, next) => current + next) + "\n\n" + exception.Message + "\n\n";
+            this.rtbSqlString.Text += title + "\n" + ruler;
+            this.trvExecution.Nodes.Add(title + "\n" + ruler);
             if (this.trvMain.SelectedNode != null)
             {
-                WebBrowser browser = this.wbbCSharpCode;
-                browser.DocumentText = browser.DocumentText + str + "\n" + str2;
+                this.wbbCSharpCode.DocumentText += title + "\n" + ruler;
             }
         }
     }
